@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using Microsoft.WindowsCE.Forms;
-using FMODDevice;
 using System.Threading;
-using dzLEDs;
 using LEDs;
 namespace Dbasic
 {

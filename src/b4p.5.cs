@@ -1,8 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Dbasic.EnhancedControls;
-using Dbasic.OtherRoutines;
-using Dbasic.ThreadRoutines;
 
 
 namespace Dbasic

@@ -214,7 +214,7 @@ namespace Dbasic
 			}
 			foreach (DictionaryEntry de in htStreams) 
 			{
-				((CStream.IStream)de.Value).Close ();
+				((IStream)de.Value).Close ();
 			}
 			htStreams.Clear ();
 			object o;
@@ -267,7 +267,7 @@ namespace Dbasic
 				cPPC="true";
 				// The CodeBase comes back as a "file:\" URI path, and the six-character prefix is
 				// removed to get a plain directory. The platform test only runs for that form of
-				// path.
+				// path. Mono gives "file:/dir", and only "file:" is removed from it.
 				if (b4pdir.StartsWith(@"file:\"))
 				{
 					b4pdir=b4pdir.Remove(0,6);
@@ -275,6 +275,10 @@ namespace Dbasic
 					{
 						cPPC="false";
 					}
+				}
+				else if (b4pdir.StartsWith("file:/"))
+				{
+					b4pdir=b4pdir.Remove(0,5);
 				}
 				var__main_args=args;
 

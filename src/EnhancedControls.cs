@@ -1,0 +1,386 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Dbasic.EnhancedControls
+{
+	public interface IEnhancedControl
+	{
+		void AddRunTimeEvent(string eventName,string subName);
+	}
+
+	// Joins objects' events to the subs in htSubs, by name.
+	public class CEnhancedObject
+	{
+		private readonly b4p b4p;
+		// Object to its htControls name.
+		public Hashtable htShemotAzamim=new Hashtable();
+
+		public CEnhancedObject(b4p b4p)
+		{
+			this.b4p=b4p;
+		}
+
+		public void AddRunTimeEvent(object o,string name,string eventName,string subName)
+		{
+			EventInfo ei=o.GetType().GetEvent(eventName,BindingFlags.Public|BindingFlags.Instance|BindingFlags.IgnoreCase);
+			ei.AddEventHandler(o,Delegate.CreateDelegate(ei.EventHandlerType,new CEvent(b4p,subName),"Run"));
+		}
+
+		// Joins each event of the control whose sub stands in htSubs as name_event.
+		public void AddEvents(object o,string name)
+		{
+			foreach (EventInfo ei in o.GetType().GetEvents())
+			{
+				string subName=name+"_"+ei.Name.ToLower(b4p.cul);
+				if (b4p.htSubs.Contains(subName))
+				{
+					AddRunTimeEvent(o,name,ei.Name,subName);
+				}
+			}
+		}
+
+		private class CEvent
+		{
+			private readonly b4p b4p;
+			private readonly string subName;
+
+			public CEvent(b4p b4p,string subName)
+			{
+				this.b4p=b4p;
+				this.subName=subName;
+			}
+
+			public void Run(object sender,EventArgs e)
+			{
+				((del0)b4p.htSubs[subName])();
+			}
+		}
+	}
+
+	// The program's window: it fills the screen, as on the phone.
+	public class CEnhancedForm : Form,IEnhancedControl
+	{
+		public readonly b4p b4p;
+		public string name;
+		private readonly Bitmap surface;
+		// Drawing on the form's own surface, shown when the form paints.
+		public readonly Graphics graphics;
+
+		public CEnhancedForm(b4p b4p)
+		{
+			this.b4p=b4p;
+			FormBorderStyle=FormBorderStyle.None;
+			StartPosition=FormStartPosition.Manual;
+			Bounds=Screen.PrimaryScreen.Bounds;
+			surface=new Bitmap(Width,Height);
+			graphics=Graphics.FromImage(surface);
+		}
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			e.Graphics.DrawImage(surface,0,0);
+			base.OnPaint(e);
+		}
+
+		// Runs the form's _show sub and makes it the shown form; once the program has quit it
+		// does nothing, so no window opens.
+		public void show()
+		{
+			if (b4p.quitFlag)
+			{
+				return;
+			}
+			b4p.shownForm=this;
+			if (b4p.mainForm==null)
+			{
+				b4p.mainForm=this;
+			}
+			if (b4p.htSubs.Contains(name+"_show"))
+			{
+				((del0)b4p.htSubs[name+"_show"])();
+			}
+		}
+
+		public void AddEvents()
+		{
+			b4p.CEnhancedObject.AddEvents(this,name);
+		}
+
+		public void AddRunTimeEvent(string eventName,string subName)
+		{
+			b4p.CEnhancedObject.AddRunTimeEvent(this,name,eventName,subName);
+		}
+	}
+
+	public class CEnhancedPanel : Panel,IEnhancedControl
+	{
+		private readonly b4p b4p;
+		public string name;
+
+		public CEnhancedPanel(b4p b4p)
+		{
+			this.b4p=b4p;
+		}
+
+		public void AddEvents()
+		{
+			b4p.CEnhancedObject.AddEvents(this,name);
+		}
+
+		public void AddRunTimeEvent(string eventName,string subName)
+		{
+			b4p.CEnhancedObject.AddRunTimeEvent(this,name,eventName,subName);
+		}
+	}
+
+	// A button drawn as its back colour, its bitmap and its text.
+	public class CEnhancedImageButton : Control,IEnhancedControl
+	{
+		private readonly b4p b4p;
+		public string name;
+		private Bitmap bitmap;
+		// "cCenterImage" centres the bitmap, "cStretchImage" stretches it over the button.
+		public string imageMode="cCenterImage";
+		// Pixels of b4p.transColor are left out of the bitmap.
+		public bool Transparent;
+
+		public CEnhancedImageButton(b4p b4p)
+		{
+			this.b4p=b4p;
+		}
+
+		public Bitmap MyBitmap
+		{
+			get { return bitmap; }
+			set { bitmap=value; Invalidate(); }
+		}
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			Invalidate();
+			base.OnTextChanged(e);
+		}
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			e.Graphics.Clear(BackColor);
+			if (bitmap!=null)
+			{
+				ImageAttributes ia=new ImageAttributes();
+				if (Transparent)
+				{
+					ia.SetColorKey(b4p.transColor,b4p.transColor);
+				}
+				Rectangle r=imageMode=="cStretchImage" ? ClientRectangle : new Rectangle((Width-bitmap.Width)/2,(Height-bitmap.Height)/2,bitmap.Width,bitmap.Height);
+				e.Graphics.DrawImage(bitmap,r,0,0,bitmap.Width,bitmap.Height,GraphicsUnit.Pixel,ia);
+			}
+			TextRenderer.DrawText(e.Graphics,Text,Font,ClientRectangle,ForeColor,TextFormatFlags.HorizontalCenter|TextFormatFlags.VerticalCenter|TextFormatFlags.WordBreak);
+			base.OnPaint(e);
+		}
+
+		public void AddEvents()
+		{
+			b4p.CEnhancedObject.AddEvents(this,name);
+		}
+
+		public void AddRunTimeEvent(string eventName,string subName)
+		{
+			b4p.CEnhancedObject.AddRunTimeEvent(this,name,eventName,subName);
+		}
+	}
+
+	public class CEnhancedButton : Button,IEnhancedControl
+	{
+		private readonly b4p b4p;
+		public string name;
+
+		public CEnhancedButton(b4p b4p)
+		{
+			this.b4p=b4p;
+		}
+
+		public void AddEvents()
+		{
+			b4p.CEnhancedObject.AddEvents(this,name);
+		}
+
+		public void AddRunTimeEvent(string eventName,string subName)
+		{
+			b4p.CEnhancedObject.AddRunTimeEvent(this,name,eventName,subName);
+		}
+	}
+
+	public class CEnhancedLabel : Label,IEnhancedControl
+	{
+		private readonly b4p b4p;
+		public string name;
+
+		public CEnhancedLabel(b4p b4p)
+		{
+			this.b4p=b4p;
+		}
+
+		public void AddEvents()
+		{
+			b4p.CEnhancedObject.AddEvents(this,name);
+		}
+
+		public void AddRunTimeEvent(string eventName,string subName)
+		{
+			b4p.CEnhancedObject.AddRunTimeEvent(this,name,eventName,subName);
+		}
+	}
+
+	public class CEnhancedTextBox : TextBox,IEnhancedControl
+	{
+		private readonly b4p b4p;
+		public string name;
+
+		public CEnhancedTextBox(b4p b4p)
+		{
+			this.b4p=b4p;
+		}
+
+		public bool multiline
+		{
+			get { return Multiline; }
+			set { Multiline=value; }
+		}
+
+		public void AddEvents()
+		{
+			b4p.CEnhancedObject.AddEvents(this,name);
+		}
+
+		public void AddRunTimeEvent(string eventName,string subName)
+		{
+			b4p.CEnhancedObject.AddRunTimeEvent(this,name,eventName,subName);
+		}
+	}
+
+	public class CEnhancedListBox : ListBox,IEnhancedControl
+	{
+		private readonly b4p b4p;
+		public string name;
+
+		public CEnhancedListBox(b4p b4p)
+		{
+			this.b4p=b4p;
+		}
+
+		public void AddEvents()
+		{
+			b4p.CEnhancedObject.AddEvents(this,name);
+		}
+
+		public void AddRunTimeEvent(string eventName,string subName)
+		{
+			b4p.CEnhancedObject.AddRunTimeEvent(this,name,eventName,subName);
+		}
+	}
+
+	// A soft key: a menu item of its form's menu.
+	public class CEnhancedMenu : MenuItem,IEnhancedControl
+	{
+		private readonly b4p b4p;
+		public string name;
+
+		public CEnhancedMenu(b4p b4p)
+		{
+			this.b4p=b4p;
+		}
+
+		public void AddToObject(string formName)
+		{
+			Form form=(Form)b4p.htControls[formName];
+			if (form.Menu==null)
+			{
+				form.Menu=new MainMenu();
+			}
+			form.Menu.MenuItems.Add(this);
+		}
+
+		public void AddEvents()
+		{
+			b4p.CEnhancedObject.AddEvents(this,name);
+		}
+
+		public void AddRunTimeEvent(string eventName,string subName)
+		{
+			b4p.CEnhancedObject.AddRunTimeEvent(this,name,eventName,subName);
+		}
+	}
+
+	// A grid over dataTable. TableStyles[0] holds one column style per column, in display order.
+	public class CEnhancedTable : DataGrid,IEnhancedControl
+	{
+		private readonly b4p b4p;
+		public string name;
+		public readonly DataTable dataTable;
+
+		public CEnhancedTable(b4p b4p,string name)
+		{
+			this.b4p=b4p;
+			this.name=name;
+			dataTable=new DataTable(name);
+			DataGridTableStyle style=new DataGridTableStyle();
+			style.MappingName=name;
+			TableStyles.Add(style);
+			DataSource=dataTable;
+		}
+
+		public Color propColor
+		{
+			get { return BackgroundColor; }
+			set { BackgroundColor=value; }
+		}
+
+		public void AddCol(Type type,string colName,int width,bool readOnly)
+		{
+			dataTable.Columns.Add(colName,type);
+			DataGridTextBoxColumn column=new DataGridTextBoxColumn();
+			column.MappingName=colName;
+			column.HeaderText=colName;
+			column.Width=width;
+			column.ReadOnly=readOnly;
+			TableStyles[0].GridColumnStyles.Add(column);
+		}
+
+		public void RemoveCol(string colName)
+		{
+			TableStyles[0].GridColumnStyles.Remove(TableStyles[0].GridColumnStyles[colName]);
+			dataTable.Columns.Remove(colName);
+		}
+
+		public void AddRow()
+		{
+			dataTable.Rows.Add(dataTable.NewRow());
+		}
+
+		public void SetCell(string colName,int row,string value)
+		{
+			dataTable.Rows[row][colName]=value;
+		}
+
+		public object GetCell(string colName,int row,bool asString)
+		{
+			object value=dataTable.Rows[row][colName];
+			return asString ? Convert.ToString(value,b4p.cul) : value;
+		}
+
+		public void AddEvents()
+		{
+			b4p.CEnhancedObject.AddEvents(this,name);
+		}
+
+		public void AddRunTimeEvent(string eventName,string subName)
+		{
+			b4p.CEnhancedObject.AddRunTimeEvent(this,name,eventName,subName);
+		}
+	}
+}
