@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Dbasic;
+using Dbasic.EnhancedControls;
+using Xunit;
+
+// Runs SOB.exe as Main does, and plays a user's part on the UI thread while it runs.
+public static class Sob
+{
+	public static readonly string Dir = Path.GetDirectoryName(typeof(b4p).Assembly.Location);
+	public static readonly string Cfg = Path.Combine(Dir, "SOB.cfg");
+	const string RingTone = @"ControlPanel\Sounds\RingTone0";
+
+	// A step waits until ready() holds, then acts; ticks go on while it acts, so the next step can
+	// answer a dialog the action opened.
+	public class Step
+	{
+		public Func<bool> Ready = () => true;
+		public Action Act = () => { };
+	}
+
+	public static Step Do(Action act) => new Step { Act = act };
+	public static Step When(Func<bool> ready, Action act = null) => new Step { Ready = ready, Act = act ?? (() => { }) };
+
+	// Starts the program with args and runs the steps; returns what it printed.
+	public static string Run(string[] args, params Step[] steps)
+	{
+		int next = 0;
+		Exception failure = null;
+		var started = DateTime.Now;
+		var output = new StringWriter();
+		var stdout = Console.Out;
+		var timer = new Timer { Interval = 50 };
+		timer.Tick += (s, e) =>
+		{
+			if ((DateTime.Now - started).TotalSeconds > 60)
+			{
+				stdout.WriteLine("timed out at step " + next + "\n" + output);
+				Environment.Exit(2);
+			}
+			if (failure != null)
+			{
+				foreach (var f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Close();
+				return;
+			}
+			if (next >= steps.Length || !steps[next].Ready()) return;
+			var step = steps[next++];
+			try { step.Act(); }
+			catch (Exception ex) { failure = ex; }
+		};
+		timer.Start();
+		Console.SetOut(output);
+		try { new b4p(args); }
+		finally { Console.SetOut(stdout); timer.Dispose(); }
+		if (failure != null) throw new Exception("step " + (next - 1) + " failed:\n" + output, failure);
+		Assert.True(next == steps.Length, "the program ended before step " + next + ":\n" + output);
+		Assert.Empty(Application.OpenForms.Cast<Form>());
+		return output.ToString();
+	}
+
+	public static b4p Program => MainForm.b4p;
+	public static CEnhancedForm MainForm => Application.OpenForms.OfType<CEnhancedForm>().FirstOrDefault();
+	public static T Control<T>(string name) => (T)Program.htControls["__main_" + name];
+
+	// Clicks a control, button or soft key as a user would.
+	public static void Click(string name)
+	{
+		object o = Program.htControls["__main_" + name];
+		if (o is MenuItem) ((MenuItem)o).PerformClick();
+		else typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { EventArgs.Empty });
+	}
+
+	public static Form Dialog => Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is CEnhancedForm) && f.Visible);
+	public static string DialogText => (string)Dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Dialog);
+
+	// Answers the open message box.
+	public static void Answer(DialogResult result) =>
+		Dialog.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == result.ToString()).PerformClick();
+
+	// Answers the open file dialog with path, or cancels it when path is null.
+	public static void AnswerFile(string dialog, string path)
+	{
+		var fd = Control<FileDialog>(dialog);
+		Func<string, object> field = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd);
+		if (path == null) { ((Button)field("cancelButton")).PerformClick(); return; }
+		((ComboBox)field("fileNameComboBox")).Text = path;
+		((Button)field("openSaveButton")).PerformClick();
+	}
+
+	public static bool Shown(string name) => Control<Control>(name).Visible;
+
+	// The steps in the grid, joined in display order as the program joins them.
+	public static string Script()
+	{
+		var table = Control<CEnhancedTable>("table1");
+		return string.Concat(table.TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>().Select(c => (string)table.GetCell(c.MappingName, 0, true)));
+	}
+
+	public static void SetRingTone(string script, string sound)
+	{
+		Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(RingTone, false);
+		if (sound == null) return;
+		using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(RingTone))
+		{
+			key.SetValue("Script", script);
+			key.SetValue("Sound", sound);
+		}
+	}
+
+	public static string RingToneValue(string name)
+	{
+		using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RingTone)) return (string)key?.GetValue(name);
+	}
+
+	// A silent mono 8 kHz 8-bit WAV file of the given length.
+	public static string Wav(string name, int ms)
+	{
+		string path = Path.Combine(Path.GetTempPath(), name);
+		int size = 8 * ms;
+		using (var w = new BinaryWriter(File.Create(path)))
+		{
+			w.Write("RIFF".ToCharArray()); w.Write(36 + size); w.Write("WAVEfmt ".ToCharArray());
+			w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
+			w.Write("data".ToCharArray()); w.Write(size); w.Write(new byte[size]);
+		}
+		return path;
+	}
+}
