@@ -331,6 +331,7 @@ namespace Dbasic.EnhancedControls
 			DataGridTableStyle style=new DataGridTableStyle();
 			style.MappingName=name;
 			TableStyles.Add(style);
+			CaptionVisible=false;
 			DataSource=dataTable;
 		}
 

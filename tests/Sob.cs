@@ -16,8 +16,8 @@ public static class Sob
 	public static readonly string Cfg = Path.Combine(Dir, "SOB.cfg");
 	const string RingTone = @"ControlPanel\Sounds\RingTone0";
 
-	// A step waits until ready() holds, then acts; ticks go on while it acts, so the next step can
-	// answer a dialog the action opened.
+	// A step waits until ready() holds, then acts. The action runs from the message queue, not in
+	// the timer's tick, so ticks go on while it waits on a dialog and the next step can answer it.
 	public class Step
 	{
 		public Func<bool> Ready = () => true;
@@ -30,15 +30,16 @@ public static class Sob
 	// Starts the program with args and runs the steps; returns what it printed.
 	public static string Run(string[] args, params Step[] steps)
 	{
-		int next = 0;
+		int next = 0, started = 0;
 		Exception failure = null;
-		var started = DateTime.Now;
+		var begun = DateTime.Now;
 		var output = new StringWriter();
 		var stdout = Console.Out;
+		var queue = new Control();
 		var timer = new Timer { Interval = 50 };
 		timer.Tick += (s, e) =>
 		{
-			if ((DateTime.Now - started).TotalSeconds > 60)
+			if ((DateTime.Now - begun).TotalSeconds > 60)
 			{
 				stdout.WriteLine("timed out at step " + next + "\n" + output);
 				Environment.Exit(2);
@@ -48,17 +49,22 @@ public static class Sob
 				foreach (var f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Close();
 				return;
 			}
-			if (next >= steps.Length || !steps[next].Ready()) return;
+			if (started < next || next >= steps.Length || !steps[next].Ready()) return;
 			var step = steps[next++];
-			try { step.Act(); }
-			catch (Exception ex) { failure = ex; }
+			queue.BeginInvoke((Action)(() =>
+			{
+				started++;
+				try { step.Act(); }
+				catch (Exception ex) { failure = failure ?? ex; }
+			}));
 		};
+		queue.CreateControl();
 		timer.Start();
 		Console.SetOut(output);
 		try { new b4p(args); }
-		finally { Console.SetOut(stdout); timer.Dispose(); }
-		if (failure != null) throw new Exception("step " + (next - 1) + " failed:\n" + output, failure);
-		Assert.True(next == steps.Length, "the program ended before step " + next + ":\n" + output);
+		finally { Console.SetOut(stdout); timer.Dispose(); queue.Dispose(); }
+		if (failure != null) throw new Exception("step " + (started - 1) + " failed:\n" + output, failure);
+		Assert.True(started == steps.Length, "the program ended before step " + started + ":\n" + output);
 		Assert.Empty(Application.OpenForms.Cast<Form>());
 		return output.ToString();
 	}
@@ -94,12 +100,15 @@ public static class Sob
 
 	public static bool Shown(string name) => Control<Control>(name).Visible;
 
-	// The steps in the grid, joined in display order as the program joins them.
-	public static string Script()
+	// The steps in the grid in display order, and the cursor's column.
+	public static string Steps()
 	{
 		var table = Control<CEnhancedTable>("table1");
-		return string.Concat(table.TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>().Select(c => (string)table.GetCell(c.MappingName, 0, true)));
+		return string.Join(" ", table.TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>().Select(c => (string)table.GetCell(c.MappingName, 0, true)));
 	}
+
+	public static int Cursor => Control<DataGrid>("table1").CurrentCell.ColumnNumber;
+	public static string Menus => Control<MenuItem>("leftmenu").Text + "/" + Control<MenuItem>("rightmenu").Text;
 
 	public static void SetRingTone(string script, string sound)
 	{
