@@ -68,6 +68,7 @@ namespace Dbasic.EnhancedControls
 		public readonly b4p b4p;
 		public string name;
 		private readonly Bitmap surface;
+		private bool closeOnIdle;
 		// Drawing on the form's own surface, shown when the form paints.
 		public readonly Graphics graphics;
 
@@ -85,6 +86,27 @@ namespace Dbasic.EnhancedControls
 		{
 			e.Graphics.DrawImage(surface,0,0);
 			base.OnPaint(e);
+		}
+
+		// The main form is hidden at once and closed when the message loop is idle. A sub may close
+		// it from inside a loop that goes on pumping messages (a preview), and under Mono that loop
+		// would take the message that ends the program.
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			base.OnFormClosing(e);
+			if (this==b4p.mainForm && !closeOnIdle && !e.Cancel)
+			{
+				e.Cancel=true;
+				closeOnIdle=true;
+				Hide();
+				Application.Idle+=CloseOnIdle;
+			}
+		}
+
+		private void CloseOnIdle(object sender,EventArgs e)
+		{
+			Application.Idle-=CloseOnIdle;
+			Close();
 		}
 
 		// Runs the form's _show sub and makes it the shown form; once the program has quit it
@@ -138,8 +160,9 @@ namespace Dbasic.EnhancedControls
 		}
 	}
 
-	// A button drawn as its back colour, its bitmap and its text.
-	public class CEnhancedImageButton : Control,IEnhancedControl
+	// A button drawn as its back colour, its bitmap and its text. A Button, not a plain Control, so
+	// that a long sub it runs (a preview) does not keep the mouse from the soft keys.
+	public class CEnhancedImageButton : Button,IEnhancedControl
 	{
 		private readonly b4p b4p;
 		public string name;
@@ -160,12 +183,6 @@ namespace Dbasic.EnhancedControls
 			set { bitmap=value; Invalidate(); }
 		}
 
-		protected override void OnTextChanged(EventArgs e)
-		{
-			Invalidate();
-			base.OnTextChanged(e);
-		}
-
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			e.Graphics.Clear(BackColor);
@@ -180,7 +197,6 @@ namespace Dbasic.EnhancedControls
 				e.Graphics.DrawImage(bitmap,r,0,0,bitmap.Width,bitmap.Height,GraphicsUnit.Pixel,ia);
 			}
 			TextRenderer.DrawText(e.Graphics,Text,Font,ClientRectangle,ForeColor,TextFormatFlags.HorizontalCenter|TextFormatFlags.VerticalCenter|TextFormatFlags.WordBreak);
-			base.OnPaint(e);
 		}
 
 		public void AddEvents()

@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+// Jobs 2, 3 and 12: quick set, preview with Stop, and the error dialog.
+public class PreviewTests : IDisposable
+{
+	readonly string tone = Sob.Wav("ring.wav", 1000);
+
+	public PreviewTests() { File.Delete(Sob.Cfg); Sob.SetRingTone("a", tone); }
+	public void Dispose() => File.Delete(Sob.Cfg);
+
+	static Sob.Step MainScreen(Action act) => Sob.When(() => Sob.MainForm?.Visible == true, act);
+
+	[Fact]
+	public void QuickSetWritesTheProfileToTheRegistryAndEnds()
+	{
+		Sob.Run(new string[0], MainScreen(() => Sob.Click("qs4")));
+		Assert.Equal("apw3r", Sob.RingToneValue("Script"));
+		Assert.Equal(tone, Sob.RingToneValue("Sound"));
+	}
+
+	[Fact]
+	public void PreviewRunsEachStepThroughTheStandInsInOrder()
+	{
+		File.WriteAllLines(Sob.Cfg, new[] { "Short", "f1v1p", tone });
+		var started = DateTime.Now;
+		string output = Sob.Run(new string[0], MainScreen(() =>
+		{
+			Sob.Click("p1");
+			Assert.Equal("f1v1_P_", Sob.Control<Control>("previewlabel").Text);
+			Assert.False(Sob.Shown("previewpanel"));
+			Assert.Equal("New/Close", Sob.Menus);
+			Sob.MainForm.Close();
+		}));
+		Assert.Equal(new[] { "LED 0 on", "LED 0 off", "LED 1 on", "LED 1 off", "FMOD play " + tone + " (1000 ms, volume 0)" },
+			output.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
+		Assert.True((DateTime.Now - started).TotalSeconds > 3.4, "f1, v1 and a 1 s sound take about 3.4 s");
+	}
+
+	[Fact]
+	public void StopEndsARepeatingPreviewAfterTheRunningStep()
+	{
+		string output = Sob.Run(new string[0],
+			MainScreen(() => Sob.Click("p3")),
+			Sob.When(() => Sob.Menus == " /Stop", () =>
+			{
+				Assert.Equal(" /Stop", Sob.Menus);
+				Assert.False(Sob.Control<MenuItem>("leftmenu").Enabled);
+				Sob.Click("rightmenu");
+			}),
+			Sob.When(() => !Sob.Shown("previewpanel"), () =>
+			{
+				Assert.Equal("New/Close", Sob.Menus);
+				Sob.MainForm.Close();
+			}));
+		Assert.True(output.Split('\n').Count(l => l.Trim() == "LED 1 on") <= 1, "the script ran again after Stop:\n" + output);
+	}
+
+	[Fact]
+	public void MissingSoundShowsTheErrorDialogYesGoesOnNoEnds()
+	{
+		File.WriteAllLines(Sob.Cfg, new[] { "Broken", "pp", "/nonexistent/ring.wav" });
+		Form first = null;
+		Sob.Run(new string[0],
+			MainScreen(() => Sob.Click("p1")),
+			Sob.When(() => Sob.Dialog != null, () =>
+			{
+				first = Sob.Dialog;
+				Assert.StartsWith("An error occurred on sub __main_preplay.", Sob.DialogText);
+				Assert.EndsWith("Continue?", Sob.DialogText);
+				Sob.Answer(DialogResult.Yes);
+			}),
+			Sob.When(() => Sob.Dialog != null && Sob.Dialog != first, () => Sob.Answer(DialogResult.No)));
+	}
+}
