@@ -27,7 +27,7 @@ namespace FMOD
 		{
 			byte[] data = File.ReadAllBytes(file);
 			Length1 = Encoding.ASCII.GetString(data, 0, Math.Min(4, data.Length)) == "RIFF" ? WavLength(data) : Mp3Length(data);
-			Console.WriteLine("FMOD play " + file + " (" + Length1 + " ms, volume " + Volume + ")");
+			Console.WriteLine("FMOD play " + file + " (" + Length1 + " ms)");
 			clock.Restart();
 		}
 

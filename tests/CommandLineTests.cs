@@ -33,7 +33,7 @@ public class CommandLineTests : IDisposable
 	public void WrongFormShowsTheFormatMessageThenTheMainScreen(string arg, string code)
 	{
 		Sob.Run(new[] { arg },
-			Sob.When(() => Sob.Dialog != null, () =>
+			Sob.When(() => Sob.DialogUp, () =>
 			{
 				Assert.StartsWith("Command line does not seem to be in the proper format.", Sob.DialogText);
 				Assert.EndsWith(code, Sob.DialogText);

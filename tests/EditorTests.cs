@@ -76,9 +76,9 @@ public class EditorTests : IDisposable
 		Sob.Run(new string[0],
 			MainScreen(() => Sob.Click("e2")),
 			Sob.Do(() => Sob.Click("browse")),
-			Sob.When(() => Sob.Dialog != null, () => Sob.AnswerFile("opendialog1", other)),
+			Sob.When(() => Sob.DialogUp, () => Sob.AnswerFile("opendialog1", other)),
 			Sob.When(() => Sob.Dialog == null, () => Sob.Click("browse")),
-			Sob.When(() => Sob.Dialog != null, () => Sob.AnswerFile("opendialog1", null)),
+			Sob.When(() => Sob.DialogUp, () => Sob.AnswerFile("opendialog1", null)),
 			Sob.When(() => Sob.Dialog == null, () =>
 			{
 				Assert.Equal(other, Sob.Control<Control>("tone").Text);
@@ -114,7 +114,7 @@ public class EditorTests : IDisposable
 		Sob.Run(new string[0],
 			MainScreen(() => Sob.Click("e4")),
 			Sob.Do(() => Sob.Click("shortcut")),
-			Sob.When(() => Sob.Dialog != null, () => Sob.AnswerFile("savedialog1", lnk)),
+			Sob.When(() => Sob.DialogUp, () => Sob.AnswerFile("savedialog1", lnk)),
 			Sob.When(() => Sob.Dialog == null, () => Sob.MainForm.Close()));
 		string command = "\"" + Sob.Dir + "\\SOB.exe\" apw3r \"" + tone + "\"";
 		Assert.Equal(command.Length + "#" + command + Environment.NewLine, File.ReadAllText(lnk));

@@ -35,7 +35,7 @@ public class PreviewTests : IDisposable
 			Assert.Equal("New/Close", Sob.Menus);
 			Sob.MainForm.Close();
 		}));
-		Assert.Equal(new[] { "LED 0 on", "LED 0 off", "LED 1 on", "LED 1 off", "FMOD play " + tone + " (1000 ms, volume 0)" },
+		Assert.Equal(new[] { "LED 0 on", "LED 0 off", "LED 1 on", "LED 1 off", "FMOD play " + tone + " (1000 ms)" },
 			output.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
 		Assert.True((DateTime.Now - started).TotalSeconds > 3.4, "f1, v1 and a 1 s sound take about 3.4 s");
 	}
@@ -66,13 +66,13 @@ public class PreviewTests : IDisposable
 		Form first = null;
 		Sob.Run(new string[0],
 			MainScreen(() => Sob.Click("p1")),
-			Sob.When(() => Sob.Dialog != null, () =>
+			Sob.When(() => Sob.DialogUp, () =>
 			{
 				first = Sob.Dialog;
 				Assert.StartsWith("An error occurred on sub __main_preplay.", Sob.DialogText);
 				Assert.EndsWith("Continue?", Sob.DialogText);
 				Sob.Answer(DialogResult.Yes);
 			}),
-			Sob.When(() => Sob.Dialog != null && Sob.Dialog != first, () => Sob.Answer(DialogResult.No)));
+			Sob.When(() => Sob.DialogUp && Sob.Dialog != first, () => Sob.Answer(DialogResult.No)));
 	}
 }

@@ -55,7 +55,7 @@ public class SaveTests : IDisposable
 			MainScreen(() => Sob.Click("leftmenu")),
 			Sob.Do(() => Sob.Click("leftmenu")),
 			Sob.Do(() => Sob.Click("leftmenu")),
-			Sob.When(() => Sob.Dialog != null, () =>
+			Sob.When(() => Sob.DialogUp, () =>
 			{
 				Assert.Equal("No Position Selected", Sob.Dialog.Text);
 				Sob.Answer(DialogResult.OK);

@@ -41,7 +41,7 @@ public static class Sob
 		{
 			if ((DateTime.Now - begun).TotalSeconds > 60)
 			{
-				stdout.WriteLine("timed out at step " + next + "\n" + output);
+				stdout.WriteLine("timed out at step " + next + ", forms open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Text + (f.Visible ? "" : " (hidden)"))) + "\n" + output);
 				Environment.Exit(2);
 			}
 			if (failure != null)
@@ -82,6 +82,19 @@ public static class Sob
 	}
 
 	public static Form Dialog => Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is CEnhancedForm) && f.Visible);
+
+	static Form seen;
+	static DateTime seenAt;
+
+	// A dialog that has been up for a moment, so that its own message loop takes the answer.
+	public static bool DialogUp
+	{
+		get
+		{
+			if (Dialog != seen) { seen = Dialog; seenAt = DateTime.Now; }
+			return seen != null && (DateTime.Now - seenAt).TotalMilliseconds > 200;
+		}
+	}
 	public static string DialogText => (string)Dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Dialog);
 
 	// Answers the open message box.

@@ -36,7 +36,7 @@ public class StartTests : IDisposable
 	{
 		Sob.SetRingTone("a", "/nonexistent/ring.wav");
 		Sob.Run(new string[0],
-			Sob.When(() => Sob.Dialog != null, () =>
+			Sob.When(() => Sob.DialogUp, () =>
 			{
 				Assert.Equal("Ring Tone Not Found", Sob.Dialog.Text);
 				Sob.Answer(DialogResult.OK);
