@@ -77,7 +77,7 @@ public class EditorTests : IDisposable
 			MainScreen(() => Sob.Click("e2")),
 			Sob.Do(() => Sob.Click("browse")),
 			Sob.When(() => Sob.DialogUp, () => Sob.AnswerFile("opendialog1", other)),
-			Sob.When(() => Sob.Dialog == null, () => Sob.Click("browse")),
+			Sob.When(() => Sob.Control<Control>("tone").Text == other, () => Sob.Click("browse")),
 			Sob.When(() => Sob.DialogUp, () => Sob.AnswerFile("opendialog1", null)),
 			Sob.When(() => Sob.Dialog == null, () =>
 			{

@@ -41,7 +41,7 @@ public static class Sob
 		{
 			if ((DateTime.Now - begun).TotalSeconds > 60)
 			{
-				stdout.WriteLine("timed out at step " + next + ", forms open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Text + (f.Visible ? "" : " (hidden)"))) + "\n" + output);
+				stdout.WriteLine("timed out at step " + next + ", forms open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Text + (f.Visible ? "" : " (hidden)"))) + "\n" + output + (Dialog?.GetType().Name == "MessageBoxForm" ? DialogText : ""));
 				Environment.Exit(2);
 			}
 			if (failure != null)
