@@ -4,12 +4,11 @@ using System.Windows.Forms;
 using Xunit;
 
 // Job 10: the command line.
-public class CommandLineTests : IDisposable
+public class CommandLineTests : ProgramTest
 {
 	readonly string tone = Sob.Wav("command.wav", 100);
 
-	public CommandLineTests() { File.Delete(Sob.Cfg); Sob.SetRingTone("x", tone); }
-	public void Dispose() => File.Delete(Sob.Cfg);
+	public CommandLineTests() => Sob.SetRingTone("x", tone);
 
 	[Fact]
 	public void FavouriteNumberAppliesThatFavouriteWithoutAWindow()

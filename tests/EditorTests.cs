@@ -4,20 +4,17 @@ using System.Windows.Forms;
 using Xunit;
 
 // Jobs 4 to 8: edit, edit steps, browse, preview the edited script, shortcut.
-public class EditorTests : IDisposable
+public class EditorTests : ProgramTest
 {
 	readonly string tone = Sob.Wav("editor.wav", 300);
 
-	public EditorTests() { File.Delete(Sob.Cfg); Sob.SetRingTone("a", tone); }
-	public void Dispose() => File.Delete(Sob.Cfg);
-
-	static Sob.Step MainScreen(Action act) => Sob.When(() => Sob.MainForm?.Visible == true, act);
+	public EditorTests() => Sob.SetRingTone("a", tone);
 
 	[Fact]
 	public void EditShowsTheProfileStepsAndCancelGoesBack()
 	{
 		Sob.Run(new string[0],
-			MainScreen(() => Sob.Click("e1")),
+			Sob.MainScreen(() => Sob.Click("e1")),
 			Sob.Do(() =>
 			{
 				Assert.True(Sob.Shown("editpanel"));
@@ -43,7 +40,7 @@ public class EditorTests : IDisposable
 			Assert.Equal(cursor, Sob.Cursor);
 		};
 		Sob.Run(new string[0],
-			MainScreen(() => Sob.Click("leftmenu")),
+			Sob.MainScreen(() => Sob.Click("leftmenu")),
 			Sob.Do(() =>
 			{
 				Assert.Equal("a", Sob.Steps());
@@ -74,7 +71,7 @@ public class EditorTests : IDisposable
 	{
 		string other = Sob.Wav("other.wav", 100);
 		Sob.Run(new string[0],
-			MainScreen(() => Sob.Click("e2")),
+			Sob.MainScreen(() => Sob.Click("e2")),
 			Sob.Do(() => Sob.Click("browse")),
 			Sob.When(() => Sob.DialogUp, () => Sob.AnswerFile("opendialog1", other)),
 			Sob.When(() => Sob.Control<Control>("tone").Text == other, () => Sob.Click("browse")),
@@ -91,7 +88,7 @@ public class EditorTests : IDisposable
 	{
 		string other = Sob.Wav("preview.wav", 200);
 		string output = Sob.Run(new string[0],
-			MainScreen(() => Sob.Click("leftmenu")),
+			Sob.MainScreen(() => Sob.Click("leftmenu")),
 			Sob.Do(() =>
 			{
 				Sob.Click("addp");
@@ -112,7 +109,7 @@ public class EditorTests : IDisposable
 		string lnk = Path.Combine(Path.GetTempPath(), "ring.lnk");
 		File.Delete(lnk);
 		Sob.Run(new string[0],
-			MainScreen(() => Sob.Click("e4")),
+			Sob.MainScreen(() => Sob.Click("e4")),
 			Sob.Do(() => Sob.Click("shortcut")),
 			Sob.When(() => Sob.DialogUp, () => Sob.AnswerFile("savedialog1", lnk)),
 			Sob.When(() => Sob.Dialog == null, () => Sob.MainForm.Close()));

@@ -5,19 +5,16 @@ using System.Windows.Forms;
 using Xunit;
 
 // Jobs 2, 3 and 12: quick set, preview with Stop, and the error dialog.
-public class PreviewTests : IDisposable
+public class PreviewTests : ProgramTest
 {
 	readonly string tone = Sob.Wav("ring.wav", 1000);
 
-	public PreviewTests() { File.Delete(Sob.Cfg); Sob.SetRingTone("a", tone); }
-	public void Dispose() => File.Delete(Sob.Cfg);
-
-	static Sob.Step MainScreen(Action act) => Sob.When(() => Sob.MainForm?.Visible == true, act);
+	public PreviewTests() => Sob.SetRingTone("a", tone);
 
 	[Fact]
 	public void QuickSetWritesTheProfileToTheRegistryAndEnds()
 	{
-		Sob.Run(new string[0], MainScreen(() => Sob.Click("qs4")));
+		Sob.Run(new string[0], Sob.MainScreen(() => Sob.Click("qs4")));
 		Assert.Equal("apw3r", Sob.RingToneValue("Script"));
 		Assert.Equal(tone, Sob.RingToneValue("Sound"));
 	}
@@ -27,7 +24,7 @@ public class PreviewTests : IDisposable
 	{
 		File.WriteAllLines(Sob.Cfg, new[] { "Short", "f1v1p", tone });
 		var started = DateTime.Now;
-		string output = Sob.Run(new string[0], MainScreen(() =>
+		string output = Sob.Run(new string[0], Sob.MainScreen(() =>
 		{
 			Sob.Click("p1");
 			Assert.Equal("f1v1_P_", Sob.Control<Control>("previewlabel").Text);
@@ -44,7 +41,7 @@ public class PreviewTests : IDisposable
 	public void StopEndsARepeatingPreviewAfterTheRunningStep()
 	{
 		string output = Sob.Run(new string[0],
-			MainScreen(() => Sob.Click("p3")),
+			Sob.MainScreen(() => Sob.Click("p3")),
 			Sob.When(() => Sob.Menus == " /Stop", () =>
 			{
 				Assert.Equal(" /Stop", Sob.Menus);
@@ -65,7 +62,7 @@ public class PreviewTests : IDisposable
 		File.WriteAllLines(Sob.Cfg, new[] { "Broken", "pp", "/nonexistent/ring.wav" });
 		Form first = null;
 		Sob.Run(new string[0],
-			MainScreen(() => Sob.Click("p1")),
+			Sob.MainScreen(() => Sob.Click("p1")),
 			Sob.When(() => Sob.DialogUp, () =>
 			{
 				first = Sob.Dialog;

@@ -5,21 +5,19 @@ using System.Windows.Forms;
 using Xunit;
 
 // Job 9: save a script into a slot, and the next start reads SOB.cfg back.
-public class SaveTests : IDisposable
+public class SaveTests : ProgramTest
 {
 	readonly string tone = Sob.Wav("save.wav", 100);
 
-	public SaveTests() { File.Delete(Sob.Cfg); Sob.SetRingTone("a", tone); }
-	public void Dispose() => File.Delete(Sob.Cfg);
+	public SaveTests() => Sob.SetRingTone("a", tone);
 
-	static Sob.Step MainScreen(Action act) => Sob.When(() => Sob.MainForm?.Visible == true, act);
 	static ListBox Positions => Sob.Control<ListBox>("listbox1");
 
 	[Fact]
 	public void SaveStoresTheScriptInThePositionAndTheNextStartReadsIt()
 	{
 		Sob.Run(new string[0],
-			MainScreen(() => Sob.Click("e2")),
+			Sob.MainScreen(() => Sob.Click("e2")),
 			Sob.Do(() =>
 			{
 				Sob.Click("leftmenu");
@@ -40,7 +38,7 @@ public class SaveTests : IDisposable
 		Assert.Equal(15, cfg.Length);
 		Assert.Equal(new[] { "Loud", "c50apw3c150r", tone }, cfg.Skip(6).Take(3));
 
-		Sob.Run(new string[0], MainScreen(() =>
+		Sob.Run(new string[0], Sob.MainScreen(() =>
 		{
 			Assert.Equal("Loud", Sob.Control<Control>("qs3").Text);
 			Sob.Click("qs3");
@@ -52,7 +50,7 @@ public class SaveTests : IDisposable
 	public void OkWithoutAPositionAsksForOneAndCancelSaveGoesBackToTheEditor()
 	{
 		Sob.Run(new string[0],
-			MainScreen(() => Sob.Click("leftmenu")),
+			Sob.MainScreen(() => Sob.Click("leftmenu")),
 			Sob.Do(() => Sob.Click("leftmenu")),
 			Sob.Do(() => Sob.Click("leftmenu")),
 			Sob.When(() => Sob.DialogUp, () =>
@@ -76,7 +74,7 @@ public class SaveTests : IDisposable
 	public void ShortConfigurationFileFillsTheMissingLinesWithEof()
 	{
 		File.WriteAllLines(Sob.Cfg, new[] { "Mine", "f1", tone, "Second" });
-		Sob.Run(new string[0], MainScreen(() =>
+		Sob.Run(new string[0], Sob.MainScreen(() =>
 		{
 			Assert.Equal(new[] { "Mine", "Second", "@eof@", "@eof@", "@eof@" }, Enumerable.Range(1, 5).Select(i => Sob.Control<Control>("qs" + i).Text));
 			Sob.Click("qs2");

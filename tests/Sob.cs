@@ -9,6 +9,13 @@ using Dbasic;
 using Dbasic.EnhancedControls;
 using Xunit;
 
+// Each test starts without SOB.cfg and removes the one it leaves.
+public abstract class ProgramTest : IDisposable
+{
+	protected ProgramTest() => File.Delete(Sob.Cfg);
+	public void Dispose() => File.Delete(Sob.Cfg);
+}
+
 // Runs SOB.exe as Main does, and plays a user's part on the UI thread while it runs.
 public static class Sob
 {
@@ -68,6 +75,8 @@ public static class Sob
 		Assert.Empty(Application.OpenForms.Cast<Form>());
 		return output.ToString();
 	}
+
+	public static Step MainScreen(Action act) => When(() => MainForm?.Visible == true, act);
 
 	public static b4p Program => MainForm.b4p;
 	public static CEnhancedForm MainForm => Application.OpenForms.OfType<CEnhancedForm>().FirstOrDefault();

@@ -5,17 +5,14 @@ using System.Windows.Forms;
 using Xunit;
 
 // Job 1, start; job 11, Close.
-public class StartTests : IDisposable
+public class StartTests : ProgramTest
 {
-	public StartTests() { File.Delete(Sob.Cfg); Sob.SetRingTone(null, null); }
-	public void Dispose() => File.Delete(Sob.Cfg);
-
-	static Sob.Step MainScreen(Action act) => Sob.When(() => Sob.MainForm?.Visible == true, act);
+	public StartTests() => Sob.SetRingTone(null, null);
 
 	[Fact]
 	public void StartShowsFiveSlotsAndCloseEndsTheProgram()
 	{
-		Sob.Run(new string[0], MainScreen(() =>
+		Sob.Run(new string[0], Sob.MainScreen(() =>
 		{
 			Assert.Equal(new[] { "Vibrate then Ring", "Increasing Ring", "Vibrate Only", "Ring Only", "Silent" },
 				Enumerable.Range(1, 5).Select(i => Sob.Control<Control>("qs" + i).Text));
@@ -41,7 +38,7 @@ public class StartTests : IDisposable
 				Assert.Equal("Ring Tone Not Found", Sob.Dialog.Text);
 				Sob.Answer(DialogResult.OK);
 			}),
-			MainScreen(() => Sob.Click("qs1")));
+			Sob.MainScreen(() => Sob.Click("qs1")));
 		Assert.Equal("v3w3apw3r", Sob.RingToneValue("Script"));
 		Assert.Equal("", Sob.RingToneValue("Sound"));
 	}
@@ -49,7 +46,7 @@ public class StartTests : IDisposable
 	[Fact, Trait("screen", "vga")]
 	public void WideScreenDoublesEveryControl()
 	{
-		Sob.Run(new string[0], MainScreen(() =>
+		Sob.Run(new string[0], Sob.MainScreen(() =>
 		{
 			Assert.True(Screen.PrimaryScreen.Bounds.Width > 400);
 			Assert.Equal(60, Sob.Control<Control>("qs1").Height);
