@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -85,7 +83,7 @@ public static class Sob
 	// Clicks a control, button or soft key as a user would.
 	public static void Click(string name)
 	{
-		object o = Program.htControls["__main_" + name];
+		object o = Control<object>(name);
 		if (o is MenuItem) ((MenuItem)o).PerformClick();
 		else typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { EventArgs.Empty });
 	}
