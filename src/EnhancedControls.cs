@@ -357,21 +357,26 @@ namespace Dbasic.EnhancedControls
 			set { BackgroundColor=value; }
 		}
 
+		// The grid lays its columns out when the table's columns change: a column's style is
+		// added before the column and removed after it, so the layout holds every column. A
+		// removed column's edit box is taken off the grid, where it would go on showing its cell.
 		public void AddCol(Type type,string colName,int width,bool readOnly)
 		{
-			dataTable.Columns.Add(colName,type);
 			DataGridTextBoxColumn column=new DataGridTextBoxColumn();
 			column.MappingName=colName;
 			column.HeaderText=colName;
 			column.Width=width;
 			column.ReadOnly=readOnly;
 			TableStyles[0].GridColumnStyles.Add(column);
+			dataTable.Columns.Add(colName,type);
 		}
 
 		public void RemoveCol(string colName)
 		{
-			TableStyles[0].GridColumnStyles.Remove(TableStyles[0].GridColumnStyles[colName]);
+			DataGridTextBoxColumn column=(DataGridTextBoxColumn)TableStyles[0].GridColumnStyles[colName];
 			dataTable.Columns.Remove(colName);
+			TableStyles[0].GridColumnStyles.Remove(column);
+			Controls.Remove(column.TextBox);
 		}
 
 		public void AddRow()

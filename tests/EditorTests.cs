@@ -15,7 +15,7 @@ public class EditorTests : ProgramTest
 	{
 		Sob.Run(new string[0],
 			Sob.MainScreen(() => Sob.Click("e1")),
-			Sob.Do(() =>
+			Sob.Editor(() =>
 			{
 				Assert.True(Sob.Shown("editpanel"));
 				Assert.Equal("v3 w3 a p w3 r", Sob.Steps());
@@ -26,7 +26,9 @@ public class EditorTests : ProgramTest
 				Sob.Click("rightmenu");
 				Assert.False(Sob.Shown("editpanel"));
 				Assert.Equal("New/Close", Sob.Menus);
-				Sob.Click("rightmenu");
+				Sob.Click("leftmenu");
+				Assert.Equal("a", Sob.Steps());
+				Sob.MainForm.Close();
 			}));
 	}
 
@@ -41,7 +43,7 @@ public class EditorTests : ProgramTest
 		};
 		Sob.Run(new string[0],
 			Sob.MainScreen(() => Sob.Click("leftmenu")),
-			Sob.Do(() =>
+			Sob.Editor(() =>
 			{
 				Assert.Equal("a", Sob.Steps());
 				Assert.Equal("New Script", Sob.Control<Control>("textbox8").Text);
@@ -72,7 +74,7 @@ public class EditorTests : ProgramTest
 		string other = Sob.Wav("other.wav", 100);
 		Sob.Run(new string[0],
 			Sob.MainScreen(() => Sob.Click("e2")),
-			Sob.Do(() => Sob.Click("browse")),
+			Sob.Editor(() => Sob.Click("browse")),
 			Sob.When(() => Sob.DialogUp, () => Sob.AnswerFile("opendialog1", other)),
 			Sob.When(() => Sob.Control<Control>("tone").Text == other, () => Sob.Click("browse")),
 			Sob.When(() => Sob.DialogUp, () => Sob.AnswerFile("opendialog1", null)),
@@ -89,7 +91,7 @@ public class EditorTests : ProgramTest
 		string other = Sob.Wav("preview.wav", 200);
 		string output = Sob.Run(new string[0],
 			Sob.MainScreen(() => Sob.Click("leftmenu")),
-			Sob.Do(() =>
+			Sob.Editor(() =>
 			{
 				Sob.Click("addp");
 				Sob.Control<Control>("tone").Text = other;
@@ -110,7 +112,7 @@ public class EditorTests : ProgramTest
 		File.Delete(lnk);
 		Sob.Run(new string[0],
 			Sob.MainScreen(() => Sob.Click("e4")),
-			Sob.Do(() => Sob.Click("shortcut")),
+			Sob.Editor(() => Sob.Click("shortcut")),
 			Sob.When(() => Sob.DialogUp, () => Sob.AnswerFile("savedialog1", lnk)),
 			Sob.When(() => Sob.Dialog == null, () => Sob.MainForm.Close()));
 		string command = "\"" + Sob.Dir + "\\SOB.exe\" apw3r \"" + tone + "\"";

@@ -18,7 +18,7 @@ public class SaveTests : ProgramTest
 	{
 		Sob.Run(new string[0],
 			Sob.MainScreen(() => Sob.Click("e2")),
-			Sob.Do(() =>
+			Sob.Editor(() =>
 			{
 				Sob.Click("leftmenu");
 				Assert.True(Sob.Shown("savepanel"));
@@ -51,8 +51,8 @@ public class SaveTests : ProgramTest
 	{
 		Sob.Run(new string[0],
 			Sob.MainScreen(() => Sob.Click("leftmenu")),
-			Sob.Do(() => Sob.Click("leftmenu")),
-			Sob.Do(() => Sob.Click("leftmenu")),
+			Sob.Editor(() => Sob.Click("leftmenu")),
+			Sob.When(() => Sob.Shown("savepanel"), () => Sob.Click("leftmenu")),
 			Sob.When(() => Sob.DialogUp, () =>
 			{
 				Assert.Equal("No Position Selected", Sob.Dialog.Text);

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -29,7 +31,6 @@ public static class Sob
 		public Action Act = () => { };
 	}
 
-	public static Step Do(Action act) => new Step { Act = act };
 	public static Step When(Func<bool> ready, Action act = null) => new Step { Ready = ready, Act = act ?? (() => { }) };
 
 	// Starts the program with args and runs the steps; returns what it printed.
@@ -75,6 +76,7 @@ public static class Sob
 	}
 
 	public static Step MainScreen(Action act) => When(() => MainForm?.Visible == true, act);
+	public static Step Editor(Action act) => When(() => Shown("editpanel"), act);
 
 	public static b4p Program => MainForm.b4p;
 	public static CEnhancedForm MainForm => Application.OpenForms.OfType<CEnhancedForm>().FirstOrDefault();
@@ -85,7 +87,11 @@ public static class Sob
 	{
 		object o = Control<object>(name);
 		if (o is MenuItem) ((MenuItem)o).PerformClick();
-		else typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { EventArgs.Empty });
+		else
+		{
+			((Control)o).Focus();
+			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { EventArgs.Empty });
+		}
 	}
 
 	public static Form Dialog => Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is CEnhancedForm) && f.Visible);
@@ -120,11 +126,22 @@ public static class Sob
 
 	public static bool Shown(string name) => Control<Control>(name).Visible;
 
-	// The steps in the grid in display order, and the cursor's column.
+	// The steps the grid shows, from the left: an edit box lying on a cell shows its own text, and
+	// a cell left out of the grid's layout (it does not start where the one before it ends) shows "?".
 	public static string Steps()
 	{
 		var table = Control<CEnhancedTable>("table1");
-		return string.Join(" ", table.TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>().Select(c => (string)table.GetCell(c.MappingName, 0, true)));
+		var columns = table.TableStyles[0].GridColumnStyles;
+		var shown = new List<string>();
+		int right = columns.Count == 0 ? 0 : table.GetCellBounds(0, 0).X;
+		for (int i = 0; i < columns.Count; i++)
+		{
+			Rectangle cell = table.GetCellBounds(0, i);
+			TextBox box = table.Controls.OfType<TextBox>().FirstOrDefault(t => t.Visible && t.Bounds.IntersectsWith(cell));
+			shown.Add(cell.X != right ? "?" : box != null ? box.Text : (string)table.GetCell(columns[i].MappingName, 0, true));
+			right = cell.Right;
+		}
+		return string.Join(" ", shown);
 	}
 
 	public static int Cursor => Control<DataGrid>("table1").CurrentCell.ColumnNumber;
