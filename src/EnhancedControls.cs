@@ -103,6 +103,19 @@ namespace Dbasic.EnhancedControls
 			}
 		}
 
+		// Under Mono a click made while a sub runs (a preview's step) comes as a non-client press
+		// and release on the menu bar, the form's only non-client area, and the menu takes no
+		// non-client release: it is handed on as a release in client coordinates, which it takes.
+		protected override void WndProc(ref Message m)
+		{
+			if (m.Msg==0xA2)
+			{
+				Point p=PointToClient(new Point(m.LParam.ToInt32()));
+				m=Message.Create(m.HWnd,0x202,IntPtr.Zero,(IntPtr)((p.Y<<16)|(p.X&0xFFFF)));
+			}
+			base.WndProc(ref m);
+		}
+
 		private void CloseOnIdle(object sender,EventArgs e)
 		{
 			Application.Idle-=CloseOnIdle;

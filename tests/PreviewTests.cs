@@ -1,4 +1,7 @@
 using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Reflection;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -47,6 +50,25 @@ public class PreviewTests : ProgramTest
 				Assert.Equal(" /Stop", Sob.Menus);
 				Assert.False(Sob.Control<MenuItem>("leftmenu").Enabled);
 				Sob.Click("rightmenu");
+			}),
+			Sob.When(() => !Sob.Shown("previewpanel"), () =>
+			{
+				Assert.Equal("New/Close", Sob.Menus);
+				Sob.MainForm.Close();
+			}));
+		Assert.True(output.Split('\n').Count(l => l.Trim() == "LED 1 on") <= 1, "the script ran again after Stop:\n" + output);
+	}
+
+	[Fact]
+	public void APlainMouseClickOnStopWhileAStepRunsEndsThePreview()
+	{
+		string output = Sob.Run(new string[0],
+			Sob.MainScreen(() => Sob.Click("p3")),
+			Sob.When(() => Sob.Menus == " /Stop", () =>
+			{
+				var stop = (Rectangle)typeof(MenuItem).GetField("bounds", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Sob.Control<MenuItem>("rightmenu"));
+				Point at = Sob.MainForm.Location + new Size(stop.X + stop.Width / 2, stop.Y + stop.Height / 2);
+				Process.Start("xdotool", "sleep 1 mousemove " + at.X + " " + at.Y + " click 1");
 			}),
 			Sob.When(() => !Sob.Shown("previewpanel"), () =>
 			{
