@@ -40,17 +40,13 @@ public class PreviewTests : ProgramTest
 		Assert.True((DateTime.Now - started).TotalSeconds > 3.4, "f1, v1 and a 1 s sound take about 3.4 s");
 	}
 
-	[Fact]
-	public void StopEndsARepeatingPreviewAfterTheRunningStep()
+	// Previews "Vibrate Only" (av3w3r), clicks Stop once the preview runs, and checks that it ends
+	// after the running step.
+	static void StopEndsThePreview(Action clickStop)
 	{
 		string output = Sob.Run(new string[0],
 			Sob.MainScreen(() => Sob.Click("p3")),
-			Sob.When(() => Sob.Menus == " /Stop", () =>
-			{
-				Assert.Equal(" /Stop", Sob.Menus);
-				Assert.False(Sob.Control<MenuItem>("leftmenu").Enabled);
-				Sob.Click("rightmenu");
-			}),
+			Sob.When(() => Sob.Menus == " /Stop", clickStop),
 			Sob.When(() => !Sob.Shown("previewpanel"), () =>
 			{
 				Assert.Equal("New/Close", Sob.Menus);
@@ -60,22 +56,25 @@ public class PreviewTests : ProgramTest
 	}
 
 	[Fact]
+	public void StopEndsARepeatingPreviewAfterTheRunningStep()
+	{
+		StopEndsThePreview(() =>
+		{
+			Assert.Equal(" /Stop", Sob.Menus);
+			Assert.False(Sob.Control<MenuItem>("leftmenu").Enabled);
+			Sob.Click("rightmenu");
+		});
+	}
+
+	[Fact]
 	public void APlainMouseClickOnStopWhileAStepRunsEndsThePreview()
 	{
-		string output = Sob.Run(new string[0],
-			Sob.MainScreen(() => Sob.Click("p3")),
-			Sob.When(() => Sob.Menus == " /Stop", () =>
-			{
-				var stop = (Rectangle)typeof(MenuItem).GetField("bounds", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Sob.Control<MenuItem>("rightmenu"));
-				Point at = Sob.MainForm.Location + new Size(stop.X + stop.Width / 2, stop.Y + stop.Height / 2);
-				Process.Start("xdotool", "sleep 1 mousemove " + at.X + " " + at.Y + " click 1");
-			}),
-			Sob.When(() => !Sob.Shown("previewpanel"), () =>
-			{
-				Assert.Equal("New/Close", Sob.Menus);
-				Sob.MainForm.Close();
-			}));
-		Assert.True(output.Split('\n').Count(l => l.Trim() == "LED 1 on") <= 1, "the script ran again after Stop:\n" + output);
+		StopEndsThePreview(() =>
+		{
+			var stop = (Rectangle)typeof(MenuItem).GetField("bounds", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Sob.Control<MenuItem>("rightmenu"));
+			Point at = Sob.MainForm.Location + new Size(stop.X + stop.Width / 2, stop.Y + stop.Height / 2);
+			Process.Start("xdotool", "sleep 1 mousemove " + at.X + " " + at.Y + " click 1");
+		});
 	}
 
 	[Fact]
