@@ -106,6 +106,7 @@ __main_previewlabel.Text=(((((Other).SubString(var__main_r,0,(int)(a=="" ? 0d : 
 -((a=="" ? 0d : double.Parse(a,cul))+1)));
 }
 __main_previewlabel.Refresh();
+d="";
 bool blnFI0=false;
 string strFO0=var__main_r[(int)(a=="" ? 0d : double.Parse(a,cul))].ToString((System.IFormatProvider)cul).ToLower(cul);
 while(blnFI0==false)

@@ -25,19 +25,20 @@ public class PreviewTests : ProgramTest
 	[Fact]
 	public void PreviewRunsEachStepThroughTheStandInsInOrder()
 	{
-		File.WriteAllLines(Sob.Cfg, new[] { "Short", "f1v1p", tone });
-		var started = DateTime.Now;
+		File.WriteAllLines(Sob.Cfg, new[] { "Short", "f1v2pw", tone });
 		string output = Sob.Run(new string[0], Sob.MainScreen(() =>
 		{
+			var started = DateTime.Now;
 			Sob.Click("p1");
-			Assert.Equal("f1v1_P_", Sob.Control<Control>("previewlabel").Text);
+			double seconds = (DateTime.Now - started).TotalSeconds;
+			Assert.True(seconds > 3.9 && seconds < 5.4, "f1, v2, a 1 s sound and a w with no digit (0 s) took " + seconds + " s");
+			Assert.Equal("f1v2p_W_", Sob.Control<Control>("previewlabel").Text);
 			Assert.False(Sob.Shown("previewpanel"));
 			Assert.Equal("New/Close", Sob.Menus);
 			Sob.MainForm.Close();
 		}));
 		Assert.Equal(new[] { "LED 0 on", "LED 0 off", "LED 1 on", "LED 1 off", "FMOD play " + tone + " (1000 ms)" },
 			output.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
-		Assert.True((DateTime.Now - started).TotalSeconds > 3.4, "f1, v1 and a 1 s sound take about 3.4 s");
 	}
 
 	// Previews "Vibrate Only" (av3w3r), clicks Stop once the preview runs, and checks that it ends
