@@ -13,8 +13,8 @@ public partial class b4p
 #region code for subs
 
 private string __main_handlecommandline() {
-string var__main_favvalue = "";
-string var__main_ringt = "";
+string var__main_tone = "";
+string var__main_script = "";
 try {
 
  
@@ -28,16 +28,16 @@ if (this.var__main_args.GetLength(0).ToString(cul) == "1") { //Perhaps a favorit
     // A single argument must be a number from 1 to the favourites length. The value is floored, so
     // "2.7" selects favourite 2.
     if (this.Other.IsNumber(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? "" : this.var__main_args[(int)(System.Double.Parse("0", cul))]).ToLower(cul) == "true") {
-        // Favourite N, from 1 to GetLength(0), is row N-1. Column 1 holds the ring and column 2
-        // its value.
+        // Favourite N, from 1 to GetLength(0), is row N-1. Column 1 holds the script and column 2
+        // the tone.
         if (System.Math.Floor((double)(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? 0d : System.Double.Parse(this.var__main_args[(int)(System.Double.Parse("0", cul))] == "" ? "0" : this.var__main_args[(int)(System.Double.Parse("0", cul))], cul))) <= ((System.Array)this.var__main_favoriterings).GetLength(0)) {
             if (System.Math.Floor((double)(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? 0d : System.Double.Parse(this.var__main_args[(int)(System.Double.Parse("0", cul))] == "" ? "0" : this.var__main_args[(int)(System.Double.Parse("0", cul))], cul))) > 0) {
                 //apply that favriting
-                var__main_ringt = ((string[,])this.var__main_favoriterings)[(int)(System.Math.Floor((double)(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? 0d : System.Double.Parse(this.var__main_args[(int)(System.Double.Parse("0", cul))] == "" ? "0" : this.var__main_args[(int)(System.Double.Parse("0", cul))], cul))) - 1), 1] == null ? "" : ((string[,])this.var__main_favoriterings)[(int)(System.Math.Floor((double)(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? 0d : System.Double.Parse(this.var__main_args[(int)(System.Double.Parse("0", cul))] == "" ? "0" : this.var__main_args[(int)(System.Double.Parse("0", cul))], cul))) - 1), 1];
-                var__main_favvalue = ((string[,])this.var__main_favoriterings)[(int)(System.Math.Floor((double)(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? 0d : System.Double.Parse(this.var__main_args[(int)(System.Double.Parse("0", cul))] == "" ? "0" : this.var__main_args[(int)(System.Double.Parse("0", cul))], cul))) - 1), 2] == null ? "" : ((string[,])this.var__main_favoriterings)[(int)(System.Math.Floor((double)(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? 0d : System.Double.Parse(this.var__main_args[(int)(System.Double.Parse("0", cul))] == "" ? "0" : this.var__main_args[(int)(System.Double.Parse("0", cul))], cul))) - 1), 2];
+                var__main_script = ((string[,])this.var__main_favoriterings)[(int)(System.Math.Floor((double)(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? 0d : System.Double.Parse(this.var__main_args[(int)(System.Double.Parse("0", cul))] == "" ? "0" : this.var__main_args[(int)(System.Double.Parse("0", cul))], cul))) - 1), 1] == null ? "" : ((string[,])this.var__main_favoriterings)[(int)(System.Math.Floor((double)(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? 0d : System.Double.Parse(this.var__main_args[(int)(System.Double.Parse("0", cul))] == "" ? "0" : this.var__main_args[(int)(System.Double.Parse("0", cul))], cul))) - 1), 1];
+                var__main_tone = ((string[,])this.var__main_favoriterings)[(int)(System.Math.Floor((double)(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? 0d : System.Double.Parse(this.var__main_args[(int)(System.Double.Parse("0", cul))] == "" ? "0" : this.var__main_args[(int)(System.Double.Parse("0", cul))], cul))) - 1), 2] == null ? "" : ((string[,])this.var__main_favoriterings)[(int)(System.Math.Floor((double)(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? 0d : System.Double.Parse(this.var__main_args[(int)(System.Double.Parse("0", cul))] == "" ? "0" : this.var__main_args[(int)(System.Double.Parse("0", cul))], cul))) - 1), 2];
                 // After applying a favourite, the program closes through the form when one exists,
                 // otherwise directly, so no window is shown.
-                this.__main_applyring(var__main_ringt, var__main_favvalue);
+                this.__main_applyring(var__main_script, var__main_tone);
                 if (!(this.mainForm == null)) {
                     this.mainForm.Close();
                 }
@@ -56,7 +56,7 @@ if (this.var__main_args.GetLength(0).ToString(cul) == "1") { //Perhaps a favorit
 else {
     //Perhaps we should make a new ring and apply it?
     if(this.var__main_args.GetLength(0) >= 2) {
-        // With two or more arguments, the first is the ring and the second is its value with all
+        // With two or more arguments, the first is the script and the second the tone, with all
         // double quotes removed. Any further arguments are ignored.
         this.__main_applyring(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? "" : this.var__main_args[(int)(System.Double.Parse("0", cul))], (this.var__main_args[(int)(System.Double.Parse("1", cul))] == null ? "" : this.var__main_args[(int)(System.Double.Parse("1", cul))]).Replace('"'.ToString(cul), ""));
         if (!(this.mainForm == null)) {

@@ -76,19 +76,19 @@ public partial class b4p {
 
         private string __main_p1_click()
         {
-            string sng = "";
-            string var__main_c = "";
-            string var__main_s = "";
+            string var__main_r = "";
+            string var__main_n = "";
+            string var__main_f = "";
 
             try
             {
                 // Slot 1 always previews favourite row 0. Column 1 is passed as the first argument
                 // and column 0 as the second, the reverse of the order in which save reads them;
                 // null entries are passed on as empty strings.
-                sng = ((string[,])var__main_favoriterings)[0, 1];
-                var__main_c = ((string[,])var__main_favoriterings)[0, 0];
-                var__main_s = ((string[,])var__main_favoriterings)[0, 2];
-                __main_previewring(sng == null ? "" : sng, var__main_c == null ? "" : var__main_c, var__main_s == null ? "" : var__main_s);
+                var__main_r = ((string[,])var__main_favoriterings)[0, 1];
+                var__main_n = ((string[,])var__main_favoriterings)[0, 0];
+                var__main_f = ((string[,])var__main_favoriterings)[0, 2];
+                __main_previewring(var__main_r == null ? "" : var__main_r, var__main_n == null ? "" : var__main_n, var__main_f == null ? "" : var__main_f);
                 return "";
             }
             catch (Exception e1)
@@ -193,7 +193,7 @@ public partial class b4p {
                 ((System.Windows.Forms.Control)__main_editpanel).Visible = bool.Parse("true".ToLower(cul));
                 ((System.Windows.Forms.Control)__main_editpanel).BringToFront();
                 ((System.Windows.Forms.Control)__main_table1).Focus();
-                // Count is compared against 1 so that an empty tone, which has no columns, skips
+                // Count is compared against 1 so that an empty script, which has no columns, skips
                 // the selection; column "0" exists only when resetcolnames produced at least one
                 // column.
                 if (((System.Data.InternalDataCollectionBase)__main_table1.dataTable.Columns).Count >= 1d)
@@ -409,7 +409,7 @@ public partial class b4p {
                 var__main_x = double.Parse(var__main_n, cul);
                 while (var__main_x <= var__main_x_finish)
                 {
-                    // Rebuilds the tone string by concatenating row 0 of every remaining column in
+                    // Rebuilds the script by concatenating row 0 of every remaining column in
                     // display order; resetcolnames then regenerates the columns from it, so column
                     // names are renumbered from "0" again after the delete.
                     var__main_c += (string)__main_table1.GetCell(__main_table1.TableStyles[0].GridColumnStyles[(int)(var__main_n == "" ? 0d : double.Parse(var__main_n, cul))].MappingName, 0, true);

@@ -107,16 +107,16 @@ __main_previewlabel.Text=(((((Other).SubString(var__main_r,0,(int)(a=="" ? 0d : 
 }
 __main_previewlabel.Refresh();
 d="";
-bool blnFI0=false;
-string strFO0=var__main_r[(int)(a=="" ? 0d : double.Parse(a,cul))].ToString((System.IFormatProvider)cul).ToLower(cul);
-while(blnFI0==false)
+bool blnMatched=false;
+string strStep=var__main_r[(int)(a=="" ? 0d : double.Parse(a,cul))].ToString((System.IFormatProvider)cul).ToLower(cul);
+while(blnMatched==false)
 {
-if(strFO0=="a")
+if(strStep=="a")
 {
 __main_preactivate();
-blnFI0=true;
+blnMatched=true;
 }
-else if(strFO0=="r")
+else if(strStep=="r")
 {
 // Step r hides nothing, shows its label and breaks out; the outer while then runs the script again
 // from index 0. It repeats until the preview is stopped or an exception ends the method.
@@ -126,7 +126,7 @@ Application.DoEvents();
 blnRestart=true;
 break;
 }
-else if(strFO0=="f")
+else if(strStep=="f")
 {
 // Only one character after f, v or w is read, so their argument is a single digit. For "w5", wait
 // gets "5" and a moves past the 5.
@@ -143,14 +143,14 @@ var__main_n=(System.Math.Floor((double)(d=="" ? 0d : double.Parse(d,cul)))).ToSt
 a=((a=="" ? 0d : double.Parse(a,cul))+1).ToString((System.IFormatProvider)cul);
 }
 __main_preflash(var__main_n);
-blnFI0=true;
+blnMatched=true;
 }
-else if(strFO0=="p")
+else if(strStep=="p")
 {
 __main_preplay(var__main_f);
-blnFI0=true;
+blnMatched=true;
 }
-else if(strFO0=="v")
+else if(strStep=="v")
 {
 if((a=="" ? 0d : double.Parse(a,cul))<(var__main_r.Length-1))
 {
@@ -163,9 +163,9 @@ var__main_n=(System.Math.Floor((double)(d=="" ? 0d : double.Parse(d,cul)))).ToSt
 a=((a=="" ? 0d : double.Parse(a,cul))+1).ToString((System.IFormatProvider)cul);
 }
 __main_previbrate(var__main_n);
-blnFI0=true;
+blnMatched=true;
 }
-else if(strFO0=="w")
+else if(strStep=="w")
 {
 if((a=="" ? 0d : double.Parse(a,cul))<(var__main_r.Length-1))
 {
@@ -178,9 +178,9 @@ var__main_n=(System.Math.Floor((double)(d=="" ? 0d : double.Parse(d,cul)))).ToSt
 a=((a=="" ? 0d : double.Parse(a,cul))+1).ToString((System.IFormatProvider)cul);
 }
 __main_prewait(var__main_n);
-blnFI0=true;
+blnMatched=true;
 }
-else if(strFO0=="c")
+else if(strStep=="c")
 {
 e="";
 // c collects the run of digits after the letter, so the volume can have more than one digit. For
@@ -210,13 +210,13 @@ if(((Other).IsNumber(e)).ToLower(cul)==("true")&&(e.Length>0))
 {
 __main_prevolume(e);
 }
-blnFI0=true;
+blnMatched=true;
 }
-if(blnFI0==true||strFO0!="")
+if(blnMatched==true||strStep!="")
 {
 break;
 }
-strFO0="0";
+strStep="0";
 }
 if(blnRestart)
 {

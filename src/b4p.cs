@@ -311,9 +311,8 @@ namespace Dbasic
 		private string _globals ()
 		{
 			var__main_controls=new string[0];
-			// Five favourites with three fields each: [i,0] is the text passed to preview and edit
-			// as s, [i,1] is the tone and [i,2] is the name. The p, e and qs buttons for favourite
-			// n read row n-1.
+			// Five favourites with three fields each: [i,0] is the name, [i,1] the ring script and
+			// [i,2] the tone. The p, e and qs buttons for favourite n read row n-1.
 			var__main_favoriterings=new string[5,3];
 			var__main_appname="Sound Option Builder";
 			var__main_appversion=".03";
@@ -328,16 +327,16 @@ namespace Dbasic
 		// subs
 		private string __main_p3_click ()
 		{
-			string s="";
-			string tone="";
 			string name="";
+			string script="";
+			string tone="";
 		try
 {
 			// Empty slots come back null and are turned into "" so the callees never receive null.
-			tone=((string)((System.Array)var__main_favoriterings).GetValue(2,1)) ?? "";
-			s=((string)((System.Array)var__main_favoriterings).GetValue(2,0)) ?? "";
-			name=((string)((System.Array)var__main_favoriterings).GetValue(2,2)) ?? "";
-			__main_previewring (tone,s,name);
+			script=((string)((System.Array)var__main_favoriterings).GetValue(2,1)) ?? "";
+			name=((string)((System.Array)var__main_favoriterings).GetValue(2,0)) ?? "";
+			tone=((string)((System.Array)var__main_favoriterings).GetValue(2,2)) ?? "";
+			__main_previewring (script,name,tone);
 			return "";
 }
 catch (Exception ex)
@@ -348,13 +347,13 @@ return "";
 		}
 		private string __main_qs5_click ()
 		{
-			string name="";
 			string tone="";
+			string script="";
 		try
 {
-			tone=((string)((System.Array)var__main_favoriterings).GetValue(4,1)) ?? "";
-			name=((string)((System.Array)var__main_favoriterings).GetValue(4,2)) ?? "";
-			__main_applyring (tone,name);
+			script=((string)((System.Array)var__main_favoriterings).GetValue(4,1)) ?? "";
+			tone=((string)((System.Array)var__main_favoriterings).GetValue(4,2)) ?? "";
+			__main_applyring (script,tone);
 			// A quick-set applies the ring and then exits at once; CloseProgram is used only when
 			// no main form exists.
 			if (mainForm!=null)
@@ -375,11 +374,11 @@ return "";
 		}
 		private string __main_adda_click ()
 		{
-			string name2="";
-			string name3="";
-			double var0;
-			double var1;
-			double var2;
+			string index="";
+			string column="";
+			double step;
+			double loopto;
+			double counter;
 		try
 {
 			// With no columns yet there is no current cell to insert at, so the first step is
@@ -396,31 +395,31 @@ return "";
 				// The selected column's mapping name is read before AddCol so the insert point
 				// refers to the grid as it was; the new column is always appended at the end and
 				// the steps are shifted to open a gap.
-				name3=__main_table1.TableStyles[0].GridColumnStyles[__main_table1.CurrentCell.ColumnNumber].MappingName;
+				column=__main_table1.TableStyles[0].GridColumnStyles[__main_table1.CurrentCell.ColumnNumber].MappingName;
 				__main_table1.AddCol (typeof(string),__main_table1.dataTable.Columns.Count.ToString("D".ToLower (cul),cul),24,false);
 				// Count-2 is the index of the last column that held data before AddCol added one.
-				name2=Convert.ToString (__main_table1.dataTable.Columns.Count-2,cul);
-				var0=-1;
-				var1=__main_table1.dataTable.Columns[name3].Ordinal;
-				var2=double.Parse (name2,cul);
-				// Shift loop: var0 is fixed at -1, so this walks var2 down from the old last
+				index=Convert.ToString (__main_table1.dataTable.Columns.Count-2,cul);
+				step=-1;
+				loopto=__main_table1.dataTable.Columns[column].Ordinal;
+				counter=double.Parse (index,cul);
+				// Shift loop: step is fixed at -1, so this walks counter down from the old last
 				// column index to the selected column's ordinal, copying each cell one column to
 				// the right. Example: columns 0..3 before the add, column 1 selected; after AddCol
-				// there are 5, name2 starts at "3", and cells 3,2,1 move to 4,3,2, leaving column
+				// there are 5, index starts at "3", and cells 3,2,1 move to 4,3,2, leaving column
 				// 1 free for the new step.
-				while ((var0>0) ? (var2<=var1) : (var2>=var1))
+				while ((step>0) ? (counter<=loopto) : (counter>=loopto))
 				{
-					// An empty name2 is read as index 0, so the copy never parses an empty string.
-					__main_table1.SetCell (__main_table1.TableStyles[0].GridColumnStyles[(int)(((name2=="") ? 0 : double.Parse (name2,cul))+1)].MappingName,0,(string)__main_table1.GetCell (__main_table1.TableStyles[0].GridColumnStyles[(int)((name2=="") ? 0 : double.Parse (name2,cul))].MappingName,0,true));
-					name2=(var2+=var0).ToString (cul);
+					// An empty index is read as index 0, so the copy never parses an empty string.
+					__main_table1.SetCell (__main_table1.TableStyles[0].GridColumnStyles[(int)(((index=="") ? 0 : double.Parse (index,cul))+1)].MappingName,0,(string)__main_table1.GetCell (__main_table1.TableStyles[0].GridColumnStyles[(int)((index=="") ? 0 : double.Parse (index,cul))].MappingName,0,true));
+					index=(counter+=step).ToString (cul);
 				}
 				// Only the selected column gets the new "a" step; its old value has already moved
 				// one place right.
-				__main_table1.SetCell (name3,0,"a");
+				__main_table1.SetCell (column,0,"a");
 				__main_table1.Focus ();
 				// Keeping the selection on the inserted step means repeated adds insert in front
 				// of it each time.
-				__main_table1.CurrentCell=new DataGridCell(0,__main_table1.dataTable.Columns[name3].Ordinal);
+				__main_table1.CurrentCell=new DataGridCell(0,__main_table1.dataTable.Columns[column].Ordinal);
 				__main_table1.Refresh ();
 			}
 			__main_table1.Focus ();
@@ -481,15 +480,15 @@ return "";
 		}
 		private string __main_p5_click ()
 		{
-			string s="";
-			string tone="";
 			string name="";
+			string script="";
+			string tone="";
 		try
 {
-			tone=((string)((System.Array)var__main_favoriterings).GetValue(4,1)) ?? "";
-			s=((string)((System.Array)var__main_favoriterings).GetValue(4,0)) ?? "";
-			name=((string)((System.Array)var__main_favoriterings).GetValue(4,2)) ?? "";
-			__main_previewring (tone,s,name);
+			script=((string)((System.Array)var__main_favoriterings).GetValue(4,1)) ?? "";
+			name=((string)((System.Array)var__main_favoriterings).GetValue(4,0)) ?? "";
+			tone=((string)((System.Array)var__main_favoriterings).GetValue(4,2)) ?? "";
+			__main_previewring (script,name,tone);
 			return "";
 }
 catch (Exception ex)
@@ -502,9 +501,9 @@ return "";
 		{
 			string scontrolnr="";
 			string name="";
-			string name2="";
-			double var0;
-			double var1;
+			string key="";
+			double loopto;
+			double counter;
 			bool value;
 			string s;
 		try
@@ -512,9 +511,9 @@ return "";
 			// Doubling happens once at startup. Running it again would scale the controls by four.
 			var__main_controls=Other.GetControls ("main","");
 			scontrolnr="0";
-			var0=((System.Array)var__main_controls).GetLength(0)-1;
-			var1=double.Parse (scontrolnr,cul);
-			while (var1<=var0)
+			loopto=((System.Array)var__main_controls).GetLength(0)-1;
+			counter=double.Parse (scontrolnr,cul);
+			while (counter<=loopto)
 			{
 				value=false;
 				name=((string)((System.Array)var__main_controls).GetValue((int)((scontrolnr=="") ? 0 : double.Parse (scontrolnr,cul)))) ?? "";
@@ -528,9 +527,9 @@ return "";
 					{
 						// Runtime controls are stored in htControls under "_" plus the lower-cased
 						// fixed name, so the key is built that way here.
-						name2="_"+Dbasic.Other.FixRuntimeControlName(name,"main").ToLower(cul);
-						((Control)htControls[name2]).Height=(int)(2d*((Control)htControls[name2]).Height);
-						((Control)htControls[name2]).Width=(int)(2d*((Control)htControls[name2]).Width);
+						key="_"+Dbasic.Other.FixRuntimeControlName(name,"main").ToLower(cul);
+						((Control)htControls[key]).Height=(int)(2d*((Control)htControls[key]).Height);
+						((Control)htControls[key]).Width=(int)(2d*((Control)htControls[key]).Width);
 						value=true;
 					}
 					if ((value) || (s!=""))
@@ -539,7 +538,7 @@ return "";
 					}
 					s="0";
 				}
-				scontrolnr=(var1+=1).ToString (cul);
+				scontrolnr=(counter+=1).ToString (cul);
 			}
 			return "";
 }
@@ -551,13 +550,13 @@ return "";
 		}
 		private string __main_qs3_click ()
 		{
+			string script="";
 			string tone="";
-			string name="";
 		try
 {
-			tone=((string)((System.Array)var__main_favoriterings).GetValue(2,1)) ?? "";
-			name=((string)((System.Array)var__main_favoriterings).GetValue(2,2)) ?? "";
-			__main_applyring (tone,name);
+			script=((string)((System.Array)var__main_favoriterings).GetValue(2,1)) ?? "";
+			tone=((string)((System.Array)var__main_favoriterings).GetValue(2,2)) ?? "";
+			__main_applyring (script,tone);
 			if (mainForm!=null)
 			{
 				mainForm.Close ();
@@ -576,11 +575,11 @@ return "";
 		}
 		private string __main_addv_click ()
 		{
-			string name3="";
-			string name4="";
-			double var0;
-			double var1;
-			double var2;
+			string index="";
+			string column="";
+			double step;
+			double loopto;
+			double counter;
 		try
 {
 			if (__main_table1.dataTable.Columns.Count<=0)
@@ -590,22 +589,22 @@ return "";
 			}
 			else
 			{
-				name4=__main_table1.TableStyles[0].GridColumnStyles[__main_table1.CurrentCell.ColumnNumber].MappingName;
+				column=__main_table1.TableStyles[0].GridColumnStyles[__main_table1.CurrentCell.ColumnNumber].MappingName;
 				__main_table1.AddCol (typeof(string),__main_table1.dataTable.Columns.Count.ToString("D".ToLower (cul),cul),24,false);
-				name3=Convert.ToString (__main_table1.dataTable.Columns.Count-2,cul);
-				var0=-1;
-				var1=__main_table1.dataTable.Columns[name4].Ordinal;
-				var2=double.Parse (name3,cul);
+				index=Convert.ToString (__main_table1.dataTable.Columns.Count-2,cul);
+				step=-1;
+				loopto=__main_table1.dataTable.Columns[column].Ordinal;
+				counter=double.Parse (index,cul);
 				// Same right-shift as in __main_adda_click; the vibrate step is "v" followed by
 				// the raw text box value, with no check on that value.
-				while ((var0>0) ? (var2<=var1) : (var2>=var1))
+				while ((step>0) ? (counter<=loopto) : (counter>=loopto))
 				{
-					__main_table1.SetCell (__main_table1.TableStyles[0].GridColumnStyles[(int)(((name3=="") ? 0 : double.Parse (name3,cul))+1)].MappingName,0,(string)__main_table1.GetCell (__main_table1.TableStyles[0].GridColumnStyles[(int)((name3=="") ? 0 : double.Parse (name3,cul))].MappingName,0,true));
-					name3=(var2+=var0).ToString (cul);
+					__main_table1.SetCell (__main_table1.TableStyles[0].GridColumnStyles[(int)(((index=="") ? 0 : double.Parse (index,cul))+1)].MappingName,0,(string)__main_table1.GetCell (__main_table1.TableStyles[0].GridColumnStyles[(int)((index=="") ? 0 : double.Parse (index,cul))].MappingName,0,true));
+					index=(counter+=step).ToString (cul);
 				}
-				__main_table1.SetCell (name4,0,("v"+__main_addvaluev.Text));
+				__main_table1.SetCell (column,0,("v"+__main_addvaluev.Text));
 				__main_table1.Focus ();
-				__main_table1.CurrentCell=new DataGridCell(0,__main_table1.dataTable.Columns[name4].Ordinal);
+				__main_table1.CurrentCell=new DataGridCell(0,__main_table1.dataTable.Columns[column].Ordinal);
 				__main_table1.Refresh ();
 			}
 			__main_table1.Focus ();
@@ -619,11 +618,11 @@ return "";
 		}
 		private string __main_addc_click ()
 		{
-			string name="";
-			string name5="";
-			double var0;
-			double var1;
-			double var2;
+			string index="";
+			string column="";
+			double step;
+			double loopto;
+			double counter;
 		try
 {
 			if (__main_table1.dataTable.Columns.Count<=0)
@@ -633,25 +632,25 @@ return "";
 			}
 			else
 			{
-				name5=__main_table1.TableStyles[0].GridColumnStyles[__main_table1.CurrentCell.ColumnNumber].MappingName;
+				column=__main_table1.TableStyles[0].GridColumnStyles[__main_table1.CurrentCell.ColumnNumber].MappingName;
 				__main_table1.AddCol (typeof(string),__main_table1.dataTable.Columns.Count.ToString("D".ToLower (cul),cul),24,false);
-				name=Convert.ToString (__main_table1.dataTable.Columns.Count-2,cul);
-				var0=-1;
-				var1=__main_table1.dataTable.Columns[name5].Ordinal;
-				var2=double.Parse (name,cul);
+				index=Convert.ToString (__main_table1.dataTable.Columns.Count-2,cul);
+				step=-1;
+				loopto=__main_table1.dataTable.Columns[column].Ordinal;
+				counter=double.Parse (index,cul);
 				// Same right-shift as in __main_adda_click, here making room for a "c" step.
-				while ((var0>0) ? (var2<=var1) : (var2>=var1))
+				while ((step>0) ? (counter<=loopto) : (counter>=loopto))
 				{
-					__main_table1.SetCell (__main_table1.TableStyles[0].GridColumnStyles[(int)(((name=="") ? 0 : double.Parse (name,cul))+1)].MappingName,0,(string)__main_table1.GetCell (__main_table1.TableStyles[0].GridColumnStyles[(int)((name=="") ? 0 : double.Parse (name,cul))].MappingName,0,true));
-					name=(var2+=var0).ToString (cul);
+					__main_table1.SetCell (__main_table1.TableStyles[0].GridColumnStyles[(int)(((index=="") ? 0 : double.Parse (index,cul))+1)].MappingName,0,(string)__main_table1.GetCell (__main_table1.TableStyles[0].GridColumnStyles[(int)((index=="") ? 0 : double.Parse (index,cul))].MappingName,0,true));
+					index=(counter+=step).ToString (cul);
 				}
-				__main_table1.SetCell (name5,0,("c"+__main_addvaluec.Text));
+				__main_table1.SetCell (column,0,("c"+__main_addvaluec.Text));
 				__main_table1.Focus ();
 				// The cursor is put on column "0" before it goes to the insert point, so
 				// CurrentCell changes even when the target is the same cell. This throws if no
 				// column is named "0".
 				__main_table1.CurrentCell=new DataGridCell(0,__main_table1.dataTable.Columns["0"].Ordinal);
-				__main_table1.CurrentCell=new DataGridCell(0,__main_table1.dataTable.Columns[name5].Ordinal);
+				__main_table1.CurrentCell=new DataGridCell(0,__main_table1.dataTable.Columns[column].Ordinal);
 			}
 			__main_table1.Focus ();
 			return "";
@@ -664,15 +663,15 @@ return "";
 		}
 		private string __main_e3_click ()
 		{
-			string tone="";
-			string s="";
+			string script="";
 			string name="";
+			string tone="";
 		try
 {
-			tone=((string)((System.Array)var__main_favoriterings).GetValue(2,1)) ?? "";
-			s=((string)((System.Array)var__main_favoriterings).GetValue(2,0)) ?? "";
-			name=((string)((System.Array)var__main_favoriterings).GetValue(2,2)) ?? "";
-			__main_edit (tone,s,name);
+			script=((string)((System.Array)var__main_favoriterings).GetValue(2,1)) ?? "";
+			name=((string)((System.Array)var__main_favoriterings).GetValue(2,0)) ?? "";
+			tone=((string)((System.Array)var__main_favoriterings).GetValue(2,2)) ?? "";
+			__main_edit (script,name,tone);
 			return "";
 }
 catch (Exception ex)
