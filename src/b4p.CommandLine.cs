@@ -112,13 +112,13 @@ try {
         // Each pass shows the light for 600 ms and hides it for 300 ms, so i = 3 takes about 2.7
         // s. An empty i counts as 0, and then the body never runs.
         for(Double loopto = (var__main_i == "" ? 0d : System.Double.Parse(var__main_i, cul)), counter = System.Double.Parse(var__main_pos, cul); counter <= loopto; counter += 1d, var__main_pos = System.Convert.ToString(counter, cul)) {
-            this.__main_labelf.Visible = System.Boolean.Parse("true".ToLower(cul));
+            this.__main_labelf.Visible = true;
             this.__main_previewpanel.Refresh();
             // DoEvents lets the UI repaint and process a stop request between sleeps, because this
             // runs on the UI thread.
             Application.DoEvents();
             System.Threading.Thread.Sleep((int)(System.Double.Parse("600", cul)));
-            this.__main_labelf.Visible = System.Boolean.Parse("false".ToLower(cul));
+            this.__main_labelf.Visible = false;
             this.__main_previewpanel.Refresh();
             Application.DoEvents();
             System.Threading.Thread.Sleep((int)(System.Double.Parse("300", cul)));
@@ -128,7 +128,7 @@ try {
         }
         // With a count of 0 the light is left showing instead of flashing.
         if (this.LCompareEqual(var__main_i, "0")) {
-            this.__main_labelf.Visible = System.Boolean.Parse("true".ToLower(cul));
+            this.__main_labelf.Visible = true;
             this.__main_previewpanel.Refresh();
             Application.DoEvents();
         }

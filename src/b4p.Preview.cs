@@ -24,7 +24,7 @@ string e="";
 try
 {
 __main_leftmenu.Text=" ";
-__main_leftmenu.Enabled=bool.Parse("false".ToLower(cul));
+__main_leftmenu.Enabled=false;
 __main_rightmenu.Text="Stop";
 __main_form1.Refresh();
 Application.DoEvents();
@@ -36,7 +36,7 @@ __main_previewpanel.Height=(int)(double)(System.Windows.Forms.Screen.PrimaryScre
 __main_previewpanel.Top=0;
 __main_previewicon.Top=4;
 __main_previewicon.Left=4;
-__main_previewicon.MyBitmap=Other.GetBitmapFromString(new System.Drawing.Bitmap((System.Drawing.Image)__main_p1.MyBitmap));
+__main_previewicon.MyBitmap=Other.GetBitmapFromString(new System.Drawing.Bitmap(__main_p1.MyBitmap));
 __main_previewname.Text=var__main_n;
 __main_previewname.Left=(int)(__main_previewicon.Width+__main_previewicon.Left);
 __main_previewname.Top=(int)(double)__main_previewicon.Top;
@@ -66,20 +66,20 @@ __main_labelw.Left=(int)(__main_labelv.Left+__main_labelv.Width+((b=="" ? 0d : d
 __main_labelw.Top=(int)(double)__main_labela.Top;
 __main_labelc.Left=(int)(__main_labelw.Left+__main_labelw.Width+((b=="" ? 0d : double.Parse(b,cul))));
 __main_labelc.Top=(int)(double)__main_labela.Top;
-__main_previewpanel.Visible=bool.Parse("true".ToLower(cul));
+__main_previewpanel.Visible=true;
 __main_previewpanel.BringToFront();
 var__main_playvolume="";
-__main_labelr.Visible=bool.Parse("false".ToLower(cul));
+__main_labelr.Visible=false;
 // Each pass of the outer while is one run of the script; only a restart from step r continues it.
 while(true)
 {
 bool blnRestart=false;
-__main_labela.Visible=bool.Parse("false".ToLower(cul));
-__main_labelf.Visible=bool.Parse("false".ToLower(cul));
-__main_labelp.Visible=bool.Parse("false".ToLower(cul));
-__main_labelv.Visible=bool.Parse("false".ToLower(cul));
-__main_labelw.Visible=bool.Parse("false".ToLower(cul));
-__main_labelc.Visible=bool.Parse("false".ToLower(cul));
+__main_labela.Visible=false;
+__main_labelf.Visible=false;
+__main_labelp.Visible=false;
+__main_labelv.Visible=false;
+__main_labelw.Visible=false;
+__main_labelc.Visible=false;
 Application.DoEvents();
 a="0";
 {
@@ -120,7 +120,7 @@ else if(strStep=="r")
 {
 // Step r hides nothing, shows its label and breaks out; the outer while then runs the script again
 // from index 0. It repeats until the preview is stopped or an exception ends the method.
-__main_labelr.Visible=bool.Parse("true".ToLower(cul));
+__main_labelr.Visible=true;
 __main_previewpanel.Refresh();
 Application.DoEvents();
 blnRestart=true;
@@ -237,8 +237,8 @@ continue;
 break;
 }
 // Puts the menu captions back to match whichever panel is now showing.
-__main_previewpanel.Visible=bool.Parse("false".ToLower(cul));
-__main_leftmenu.Enabled=bool.Parse("true".ToLower(cul));
+__main_previewpanel.Visible=false;
+__main_leftmenu.Enabled=true;
 if(((__main_editpanel.Visible.ToString((System.IFormatProvider)cul).ToLower(cul))==("true")))
 {
 __main_leftmenu.Text="Save";
@@ -501,12 +501,12 @@ return "";
 __md__restartLocation=1;
 __main_led.ActivateLed(1);
 }
-__main_labelv.Visible=bool.Parse("true".ToLower(cul));
+__main_labelv.Visible=true;
 __main_previewpanel.Refresh();
 Application.DoEvents();
 // The argument is in whole seconds, so "3" blocks the UI thread for 3000 ms.
 System.Threading.Thread.Sleep((int)((var__main_i=="" ? 0d : double.Parse(var__main_i,cul))*1000));
-__main_labelv.Visible=bool.Parse("false".ToLower(cul));
+__main_labelv.Visible=false;
 __main_previewpanel.Refresh();
 Application.DoEvents();
 __md__restartLocation=2;

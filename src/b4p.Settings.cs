@@ -112,8 +112,7 @@ namespace Dbasic
 						GC.Collect();
 					}
 				}
-				// The condition is always false, so this always restores the default cursor.
-				Cursor.Current = bool.Parse("false".ToLower(cul))? Cursors.WaitCursor: Cursors.Default;
+				Cursor.Current = Cursors.Default;
 				__main_qs1.Text =  (_d = ((string[,])var__main_favoriterings)[0,0]) == null ? "" : _d;
 				__main_qs2.Text =  (_e = ((string[,])var__main_favoriterings)[1,0]) == null ? "" : _e;
 				__main_qs3.Text =  (_b = ((string[,])var__main_favoriterings)[2,0]) == null ? "" : _b;
@@ -323,12 +322,12 @@ namespace Dbasic
 					__main_prewait =  "";
 					goto zx1;
 				}
-				__main_labelw.Visible =  bool.Parse("true".ToLower(cul));
+				__main_labelw.Visible =  true;
 				__main_previewpanel.Refresh();
 				// DoEvents lets the label paint before the UI thread blocks in Sleep.
 				Application.DoEvents();
 				Thread.Sleep((int)((var__main_i == ""? 0: double.Parse((string)var__main_i, cul))*1000));
-				__main_labelw.Visible =  bool.Parse("false".ToLower(cul));
+				__main_labelw.Visible =  false;
 				__main_previewpanel.Refresh();
 				Application.DoEvents();
 				__main_prewait =  "";
@@ -357,7 +356,7 @@ namespace Dbasic
 				}
 				if (__main_previewpanel.Visible.ToString(cul).ToLower(cul) == "true") 
 				{			
-					__main_labelc.Visible =  bool.Parse("true".ToLower(cul));
+					__main_labelc.Visible =  true;
 				}
 				__main_previewpanel.Refresh();
 				if ((var__main_i == ""? 0: double.Parse((string)var__main_i, cul)) < 0.0 || (var__main_i == ""? 0: double.Parse((string)var__main_i, cul)) > 255.0)
@@ -368,7 +367,7 @@ namespace Dbasic
 				var__main_playvolume =  var__main_i;
 				Application.DoEvents();
 				Thread.Sleep(500);
-				__main_labelc.Visible =  bool.Parse("false".ToLower(cul));
+				__main_labelc.Visible =  false;
 				__main_prevolume =  "";
 			}
 			catch(Exception e)
@@ -468,7 +467,7 @@ namespace Dbasic
 						__main_fmod.Stop1();
 					}
 					Application.DoEvents();
-					__main_leftmenu.Enabled =  bool.Parse("true".ToLower(cul));
+					__main_leftmenu.Enabled =  true;
 					if (__main_editpanel.Visible.ToString(cul).ToLower(cul) == "true")
 					{
 						__main_leftmenu.Text =  "Save";
@@ -493,13 +492,13 @@ namespace Dbasic
 				}
 				if (__main_rightmenu.Text == "Cancel") 
 				{
-					__main_editpanel.Visible =  bool.Parse("false".ToLower(cul));
+					__main_editpanel.Visible =  false;
 					__main_leftmenu.Text =  "New";
 					__main_rightmenu.Text =  "Close";
 				}
 				if (__main_rightmenu.Text == "Cancel Save") 
 				{
-					__main_savepanel.Visible =  bool.Parse("false".ToLower(cul));
+					__main_savepanel.Visible =  false;
 					__main_leftmenu.Text =  "Save";
 					__main_rightmenu.Text =  "Cancel";
 				}
@@ -556,7 +555,7 @@ namespace Dbasic
 			{
 				if (__main_previewpanel.Visible.ToString(cul).ToLower(cul) == "true") 
 				{			
-					__main_labela.Visible =  bool.Parse("true".ToLower(cul));
+					__main_labela.Visible =  true;
 				}
 				__main_previewpanel.Refresh();
 				Application.DoEvents();
@@ -612,8 +611,8 @@ namespace Dbasic
 				__main_qs3.Text =  (_f = ((string[,])var__main_favoriterings)[2,0]) == null ? "" : _f;
 				__main_qs4.Text =  (_g = ((string[,])var__main_favoriterings)[3,0]) == null ? "" : _g;
 				__main_qs5.Text =  (_e = ((string[,])var__main_favoriterings)[4,0]) == null ? "" : _e;
-				__main_savepanel.Visible =  bool.Parse("false".ToLower(cul));
-				__main_editpanel.Visible =  bool.Parse("false".ToLower(cul));
+				__main_savepanel.Visible =  false;
+				__main_editpanel.Visible =  false;
 				__main_leftmenu.Text =  "New";
 				__main_rightmenu.Text =  "Close";
 				__main_savenewscript =  "";
