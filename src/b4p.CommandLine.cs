@@ -27,14 +27,14 @@ try {
 if (this.var__main_args.GetLength(0).ToString(cul) == "1") { //Perhaps a favoriting index is the paramater?
     // A single argument must be a number from 1 to the favourites length. The value is floored, so
     // "2.7" selects favourite 2.
-    if (this.Other.IsNumber(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? "" : this.var__main_args[(int)(System.Double.Parse("0", cul))]).ToLower(cul) == "true") {
+    if (this.Other.IsNumber(this.var__main_args[0] == null ? "" : this.var__main_args[0]).ToLower(cul) == "true") {
         // Favourite N, from 1 to GetLength(0), is row N-1. Column 1 holds the script and column 2
         // the tone.
-        if (System.Math.Floor((double)(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? 0d : System.Double.Parse(this.var__main_args[(int)(System.Double.Parse("0", cul))] == "" ? "0" : this.var__main_args[(int)(System.Double.Parse("0", cul))], cul))) <= ((System.Array)this.var__main_favoriterings).GetLength(0)) {
-            if (System.Math.Floor((double)(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? 0d : System.Double.Parse(this.var__main_args[(int)(System.Double.Parse("0", cul))] == "" ? "0" : this.var__main_args[(int)(System.Double.Parse("0", cul))], cul))) > 0) {
+        if (System.Math.Floor(this.var__main_args[0] == null ? 0d : System.Double.Parse(this.var__main_args[0] == "" ? "0" : this.var__main_args[0], cul)) <= ((System.Array)this.var__main_favoriterings).GetLength(0)) {
+            if (System.Math.Floor(this.var__main_args[0] == null ? 0d : System.Double.Parse(this.var__main_args[0] == "" ? "0" : this.var__main_args[0], cul)) > 0) {
                 //apply that favriting
-                var__main_script = ((string[,])this.var__main_favoriterings)[(int)(System.Math.Floor((double)(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? 0d : System.Double.Parse(this.var__main_args[(int)(System.Double.Parse("0", cul))] == "" ? "0" : this.var__main_args[(int)(System.Double.Parse("0", cul))], cul))) - 1), 1] == null ? "" : ((string[,])this.var__main_favoriterings)[(int)(System.Math.Floor((double)(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? 0d : System.Double.Parse(this.var__main_args[(int)(System.Double.Parse("0", cul))] == "" ? "0" : this.var__main_args[(int)(System.Double.Parse("0", cul))], cul))) - 1), 1];
-                var__main_tone = ((string[,])this.var__main_favoriterings)[(int)(System.Math.Floor((double)(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? 0d : System.Double.Parse(this.var__main_args[(int)(System.Double.Parse("0", cul))] == "" ? "0" : this.var__main_args[(int)(System.Double.Parse("0", cul))], cul))) - 1), 2] == null ? "" : ((string[,])this.var__main_favoriterings)[(int)(System.Math.Floor((double)(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? 0d : System.Double.Parse(this.var__main_args[(int)(System.Double.Parse("0", cul))] == "" ? "0" : this.var__main_args[(int)(System.Double.Parse("0", cul))], cul))) - 1), 2];
+                var__main_script = ((string[,])this.var__main_favoriterings)[(int)(System.Math.Floor(this.var__main_args[0] == null ? 0d : System.Double.Parse(this.var__main_args[0] == "" ? "0" : this.var__main_args[0], cul)) - 1), 1] == null ? "" : ((string[,])this.var__main_favoriterings)[(int)(System.Math.Floor(this.var__main_args[0] == null ? 0d : System.Double.Parse(this.var__main_args[0] == "" ? "0" : this.var__main_args[0], cul)) - 1), 1];
+                var__main_tone = ((string[,])this.var__main_favoriterings)[(int)(System.Math.Floor(this.var__main_args[0] == null ? 0d : System.Double.Parse(this.var__main_args[0] == "" ? "0" : this.var__main_args[0], cul)) - 1), 2] == null ? "" : ((string[,])this.var__main_favoriterings)[(int)(System.Math.Floor(this.var__main_args[0] == null ? 0d : System.Double.Parse(this.var__main_args[0] == "" ? "0" : this.var__main_args[0], cul)) - 1), 2];
                 // After applying a favourite, the program closes through the form when one exists,
                 // otherwise directly, so no window is shown.
                 this.__main_applyring(var__main_script, var__main_tone);
@@ -58,7 +58,7 @@ else {
     if(this.var__main_args.GetLength(0) >= 2) {
         // With two or more arguments, the first is the script and the second the tone, with all
         // double quotes removed. Any further arguments are ignored.
-        this.__main_applyring(this.var__main_args[(int)(System.Double.Parse("0", cul))] == null ? "" : this.var__main_args[(int)(System.Double.Parse("0", cul))], (this.var__main_args[(int)(System.Double.Parse("1", cul))] == null ? "" : this.var__main_args[(int)(System.Double.Parse("1", cul))]).Replace('"'.ToString(cul), ""));
+        this.__main_applyring(this.var__main_args[0] == null ? "" : this.var__main_args[0], (this.var__main_args[1] == null ? "" : this.var__main_args[1]).Replace('"'.ToString(cul), ""));
         if (!(this.mainForm == null)) {
             this.mainForm.Close();
         }
@@ -117,11 +117,11 @@ try {
             // DoEvents lets the UI repaint and process a stop request between sleeps, because this
             // runs on the UI thread.
             Application.DoEvents();
-            System.Threading.Thread.Sleep((int)(System.Double.Parse("600", cul)));
+            System.Threading.Thread.Sleep(600);
             this.__main_labelf.Visible = false;
             this.__main_previewpanel.Refresh();
             Application.DoEvents();
-            System.Threading.Thread.Sleep((int)(System.Double.Parse("300", cul)));
+            System.Threading.Thread.Sleep(300);
             if (this.LCompareEqual(this.var__main_stoppreview, "true")) {
                 break;
             }
@@ -161,8 +161,8 @@ string var__main_q = "0";
 var__main_valueint = "";
 // Concatenates row 0 across all columns in grid-style order, which is the order the user sees. An
 // empty table gives an empty script.
-for(Double loopto = ((double)((System.Data.InternalDataCollectionBase)this.__main_table1.dataTable.Columns).Count) - 1d, counter = System.Double.Parse(var__main_q, cul); counter <= loopto; counter += 1d, var__main_q = System.Convert.ToString(counter, cul)) {
-var__main_valueint += (string)(this.__main_table1.GetCell(this.__main_table1.TableStyles[(int)(System.Double.Parse("0", cul))].GridColumnStyles[(int)(var__main_q == "" ? 0d : System.Double.Parse(var__main_q, cul))].MappingName, (int)(System.Double.Parse("0", cul)), true));
+for(Double loopto = this.__main_table1.dataTable.Columns.Count - 1d, counter = System.Double.Parse(var__main_q, cul); counter <= loopto; counter += 1d, var__main_q = System.Convert.ToString(counter, cul)) {
+var__main_valueint += (string)(this.__main_table1.GetCell(this.__main_table1.TableStyles[0].GridColumnStyles[(int)(var__main_q == "" ? 0d : System.Double.Parse(var__main_q, cul))].MappingName, 0, true));
 }
 this.__main_previewring(var__main_valueint, "Preview New Script", this.__main_tone.Text);
 return "";}
@@ -178,20 +178,20 @@ try {
 
     string var__main_columnValue = "";
     string var__main_a = "";
-    if (((double)((System.Data.InternalDataCollectionBase)this.__main_table1.dataTable.Columns).Count) <= 0) {
+    if (this.__main_table1.dataTable.Columns.Count <= 0) {
         // An empty table gets column "0", and the new entry is written into that single column.
-        this.__main_table1.AddCol(typeof(System.String), ("D" == null ? "" : "D".ToLower(cul)).Substring((int)0,1) == "d" ? ((int)(double)(((double)((System.Data.InternalDataCollectionBase)this.__main_table1.dataTable.Columns).Count))).ToString(("D" == null ? "" : "D".ToLower(cul)), cul) : ((double)(((double)((System.Data.InternalDataCollectionBase)this.__main_table1.dataTable.Columns).Count))).ToString(("D" == null ? "" : "D".ToLower(cul)), cul), 24, false);
-        this.__main_table1.SetCell(("D" == null ? "" : "D".ToLower(cul)).Substring((int)0,1) == "d" ? ((int)(((double)((System.Data.InternalDataCollectionBase)this.__main_table1.dataTable.Columns).Count) - 1d)).ToString(("D" == null ? "" : "D".ToLower(cul)), cul) : (((double)((System.Data.InternalDataCollectionBase)this.__main_table1.dataTable.Columns).Count) - 1d).ToString(("D" == null ? "" : "D".ToLower(cul)), cul), 0, "f" + this.__main_addvaluef.Text);
+        this.__main_table1.AddCol(typeof(System.String), ("D" == null ? "" : "D".ToLower(cul)).Substring(0,1) == "d" ? ((int)(double)(this.__main_table1.dataTable.Columns.Count)).ToString(("D" == null ? "" : "D".ToLower(cul)), cul) : ((double)(this.__main_table1.dataTable.Columns.Count)).ToString(("D" == null ? "" : "D".ToLower(cul)), cul), 24, false);
+        this.__main_table1.SetCell(("D" == null ? "" : "D".ToLower(cul)).Substring(0,1) == "d" ? ((int)(this.__main_table1.dataTable.Columns.Count - 1d)).ToString(("D" == null ? "" : "D".ToLower(cul)), cul) : (this.__main_table1.dataTable.Columns.Count - 1d).ToString(("D" == null ? "" : "D".ToLower(cul)), cul), 0, "f" + this.__main_addvaluef.Text);
     }
     else {
-        var__main_columnValue = this.__main_table1.TableStyles[(int)(System.Double.Parse("0", cul))].GridColumnStyles[this.__main_table1.CurrentCell.ColumnNumber].MappingName;
-        this.__main_table1.AddCol(typeof(System.String), ("D" == null ? "" : "D".ToLower(cul)).Substring((int)0,1) == "d" ? ((int)(double)(((double)((System.Data.InternalDataCollectionBase)this.__main_table1.dataTable.Columns).Count))).ToString(("D" == null ? "" : "D".ToLower(cul)), cul) : ((double)(((double)((System.Data.InternalDataCollectionBase)this.__main_table1.dataTable.Columns).Count))).ToString(("D" == null ? "" : "D".ToLower(cul)), cul), 24, false);
-        var__main_a = (((double)((System.Data.InternalDataCollectionBase)this.__main_table1.dataTable.Columns).Count) - 2d).ToString(cul);
+        var__main_columnValue = this.__main_table1.TableStyles[0].GridColumnStyles[this.__main_table1.CurrentCell.ColumnNumber].MappingName;
+        this.__main_table1.AddCol(typeof(System.String), ("D" == null ? "" : "D".ToLower(cul)).Substring(0,1) == "d" ? ((int)(double)(this.__main_table1.dataTable.Columns.Count)).ToString(("D" == null ? "" : "D".ToLower(cul)), cul) : ((double)(this.__main_table1.dataTable.Columns.Count)).ToString(("D" == null ? "" : "D".ToLower(cul)), cul), 24, false);
+        var__main_a = (this.__main_table1.dataTable.Columns.Count - 2d).ToString(cul);
         // Walks from the second-to-last column down to the selected column, copying each cell one
         // column to the right. This opens a gap at the selected column for the new "f" entry. With
         // 4 columns after AddCol, a starts at 2.
         for( ; (double)(-1) > 0 ? System.Double.Parse(var__main_a, cul) <= this.__main_table1.dataTable.Columns[var__main_columnValue].Ordinal : System.Double.Parse(var__main_a, cul) >= this.__main_table1.dataTable.Columns[var__main_columnValue].Ordinal; var__main_a =System.Convert.ToString(Double.Parse(var__main_a,cul) + -1,cul)) {
-            this.__main_table1.SetCell(this.__main_table1.TableStyles[(int)(System.Double.Parse("0", cul))].GridColumnStyles[(int)((var__main_a == "" ? 0d : System.Double.Parse(var__main_a, cul)) + (double)(1))].MappingName, 0, (string)(this.__main_table1.GetCell(this.__main_table1.TableStyles[(int)(System.Double.Parse("0", cul))].GridColumnStyles[(int)(var__main_a == "" ? 0d : System.Double.Parse(var__main_a, cul))].MappingName, 0, true)));
+            this.__main_table1.SetCell(this.__main_table1.TableStyles[0].GridColumnStyles[(int)((var__main_a == "" ? 0d : System.Double.Parse(var__main_a, cul)) + (double)(1))].MappingName, 0, (string)(this.__main_table1.GetCell(this.__main_table1.TableStyles[0].GridColumnStyles[(int)(var__main_a == "" ? 0d : System.Double.Parse(var__main_a, cul))].MappingName, 0, true)));
         }
         this.__main_table1.SetCell(var__main_columnValue, 0, "f" + this.__main_addvaluef.Text);
         this.__main_table1.Focus();

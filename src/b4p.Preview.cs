@@ -30,42 +30,42 @@ __main_form1.Refresh();
 Application.DoEvents();
 var__main_soundplaying="false";
 var__main_stoppreview="false";
-__main_previewpanel.Width=(int)(double)System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
+__main_previewpanel.Width=System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
 __main_previewpanel.Left=0;
-__main_previewpanel.Height=(int)(double)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height-52);
+__main_previewpanel.Height=System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height-52;
 __main_previewpanel.Top=0;
 __main_previewicon.Top=4;
 __main_previewicon.Left=4;
 __main_previewicon.MyBitmap=Other.GetBitmapFromString(new System.Drawing.Bitmap(__main_p1.MyBitmap));
 __main_previewname.Text=var__main_n;
-__main_previewname.Left=(int)(__main_previewicon.Width+__main_previewicon.Left);
-__main_previewname.Top=(int)(double)__main_previewicon.Top;
-__main_previewname.Width=(int)(__main_previewpanel.Width-__main_previewname.Left);
-__main_previewfile.Left=(int)(double)__main_previewname.Left;
-__main_previewfile.Top=(int)(double)(__main_previewname.Top+__main_previewname.Height);
-__main_previewfile.Width=(int)(double)__main_previewname.Width;
+__main_previewname.Left=__main_previewicon.Width+__main_previewicon.Left;
+__main_previewname.Top=__main_previewicon.Top;
+__main_previewname.Width=__main_previewpanel.Width-__main_previewname.Left;
+__main_previewfile.Left=__main_previewname.Left;
+__main_previewfile.Top=__main_previewname.Top+__main_previewname.Height;
+__main_previewfile.Width=__main_previewname.Width;
 __main_previewfile.Text=var__main_f;
 __main_previewlabel.Text=var__main_r;
-__main_previewlabel.Left=(int)(double)__main_previewicon.Left;
-__main_previewlabel.Top=(int)(double)(__main_previewfile.Top+__main_previewfile.Height+4);
-__main_previewlabel.Width=(int)(double)(__main_previewpanel.Width-__main_previewlabel.Left);
+__main_previewlabel.Left=__main_previewicon.Left;
+__main_previewlabel.Top=__main_previewfile.Top+__main_previewfile.Height+4;
+__main_previewlabel.Width=__main_previewpanel.Width-__main_previewlabel.Left;
 // b is the gap between seven step labels, with one gap on each side and between each pair. For
 // width 240 and labels 20 wide: (240-140)/8 = 12.5, so a sits at 12 and r at 12+20+12 = 44.
-b=((__main_previewpanel.Width-7d*__main_labela.Width)/8d).ToString((System.IFormatProvider)cul);
-__main_labela.Top=(int)(__main_previewlabel.Top+__main_previewlabel.Height+10);
+b=((__main_previewpanel.Width-7d*__main_labela.Width)/8d).ToString(cul);
+__main_labela.Top=__main_previewlabel.Top+__main_previewlabel.Height+10;
 __main_labela.Left=(int)(b=="" ? 0d : double.Parse(b,cul));
 __main_labelr.Left=(int)(__main_labela.Left+__main_labela.Width+((b=="" ? 0d : double.Parse(b,cul))));
-__main_labelr.Top=(int)(double)__main_labela.Top;
+__main_labelr.Top=__main_labela.Top;
 __main_labelf.Left=(int)(__main_labelr.Left+__main_labelr.Width+((b=="" ? 0d : double.Parse(b,cul))));
-__main_labelf.Top=(int)(double)__main_labela.Top;
+__main_labelf.Top=__main_labela.Top;
 __main_labelp.Left=(int)(__main_labelf.Left+__main_labelf.Width+((b=="" ? 0d : double.Parse(b,cul))));
-__main_labelp.Top=(int)(double)__main_labela.Top;
+__main_labelp.Top=__main_labela.Top;
 __main_labelv.Left=(int)(__main_labelp.Left+__main_labelp.Width+((b=="" ? 0d : double.Parse(b,cul))));
-__main_labelv.Top=(int)(double)__main_labela.Top;
+__main_labelv.Top=__main_labela.Top;
 __main_labelw.Left=(int)(__main_labelv.Left+__main_labelv.Width+((b=="" ? 0d : double.Parse(b,cul))));
-__main_labelw.Top=(int)(double)__main_labela.Top;
+__main_labelw.Top=__main_labela.Top;
 __main_labelc.Left=(int)(__main_labelw.Left+__main_labelw.Width+((b=="" ? 0d : double.Parse(b,cul))));
-__main_labelc.Top=(int)(double)__main_labela.Top;
+__main_labelc.Top=__main_labela.Top;
 __main_previewpanel.Visible=true;
 __main_previewpanel.BringToFront();
 var__main_playvolume="";
@@ -87,28 +87,28 @@ double max=(double)(var__main_r.Length-1);
 double step=(double)(0+1);
 // The increment reads a, not var__main_i, so any change a step makes to a carries into the next
 // iteration.
-for(double var__main_i=(double)(a=="" ? 0d : double.Parse(a,cul));(step>0) ? var__main_i<=max : var__main_i>=max;var__main_i=(a=="" ? 0d : double.Parse(a,cul))+step,a=var__main_i.ToString((System.IFormatProvider)cul))
+for(double var__main_i=(double)(a=="" ? 0d : double.Parse(a,cul));(step>0) ? var__main_i<=max : var__main_i>=max;var__main_i=(a=="" ? 0d : double.Parse(a,cul))+step,a=var__main_i.ToString(cul))
 {
 // Marks the current step by uppercasing it between underscores. For "afp" at index 1 the label
 // shows "a_F_p".
 if(LCompareEqual(a,"0"))
 {
-__main_previewlabel.Text=(("_"+(char.ToUpper(var__main_r[(int)(a=="" ? 0d : double.Parse(a,cul))],cul)))+"_")+(Other).SubString(var__main_r,(int)((a=="" ? 0d : double.Parse(a,cul))+1),(int)(var__main_r.Length
+__main_previewlabel.Text=(("_"+(char.ToUpper(var__main_r[(int)(a=="" ? 0d : double.Parse(a,cul))],cul)))+"_")+Other.SubString(var__main_r,(int)((a=="" ? 0d : double.Parse(a,cul))+1),(int)(var__main_r.Length
 -((a=="" ? 0d : double.Parse(a,cul))+1)));
 }
-else if(LCompareEqual(a,((var__main_r.Length-1)).ToString((System.IFormatProvider)cul)))
+else if(LCompareEqual(a,((var__main_r.Length-1)).ToString(cul)))
 {
-__main_previewlabel.Text=((((Other).SubString(var__main_r,0,(int)(var__main_r.Length-1)))+"_")+(char.ToUpper(var__main_r[(int)(a=="" ? 0d : double.Parse(a,cul))],cul)))+"_";
+__main_previewlabel.Text=(((Other.SubString(var__main_r,0,(int)(var__main_r.Length-1)))+"_")+(char.ToUpper(var__main_r[(int)(a=="" ? 0d : double.Parse(a,cul))],cul)))+"_";
 }
 else
 {
-__main_previewlabel.Text=(((((Other).SubString(var__main_r,0,(int)(a=="" ? 0d : double.Parse(a,cul))))+"_")+(char.ToUpper(var__main_r[(int)(a=="" ? 0d : double.Parse(a,cul))],cul)))+"_")+(Other).SubString(var__main_r,(int)((a=="" ? 0d : double.Parse(a,cul))+1),(int)(var__main_r.Length
+__main_previewlabel.Text=((((Other.SubString(var__main_r,0,(int)(a=="" ? 0d : double.Parse(a,cul))))+"_")+(char.ToUpper(var__main_r[(int)(a=="" ? 0d : double.Parse(a,cul))],cul)))+"_")+Other.SubString(var__main_r,(int)((a=="" ? 0d : double.Parse(a,cul))+1),(int)(var__main_r.Length
 -((a=="" ? 0d : double.Parse(a,cul))+1)));
 }
 __main_previewlabel.Refresh();
 d="";
 bool blnMatched=false;
-string strStep=var__main_r[(int)(a=="" ? 0d : double.Parse(a,cul))].ToString((System.IFormatProvider)cul).ToLower(cul);
+string strStep=var__main_r[(int)(a=="" ? 0d : double.Parse(a,cul))].ToString(cul).ToLower(cul);
 while(blnMatched==false)
 {
 if(strStep=="a")
@@ -132,15 +132,15 @@ else if(strStep=="f")
 // gets "5" and a moves past the 5.
 if((a=="" ? 0d : double.Parse(a,cul))<(var__main_r.Length-1))
 {
-d=var__main_r[(int)((a=="" ? 0d : double.Parse(a,cul))+1)].ToString((System.IFormatProvider)cul);
+d=var__main_r[(int)((a=="" ? 0d : double.Parse(a,cul))+1)].ToString(cul);
 }
 // Without a digit after the letter the step runs with "0".
 var__main_n="0";
-if((Other).IsNumber(d)=="true")
+if(Other.IsNumber(d)=="true")
 {
-var__main_n=(System.Math.Floor((double)(d=="" ? 0d : double.Parse(d,cul)))).ToString((System.IFormatProvider)cul);
+var__main_n=(System.Math.Floor(d=="" ? 0d : double.Parse(d,cul))).ToString(cul);
 // Skips the digit just used as this step's argument.
-a=((a=="" ? 0d : double.Parse(a,cul))+1).ToString((System.IFormatProvider)cul);
+a=((a=="" ? 0d : double.Parse(a,cul))+1).ToString(cul);
 }
 __main_preflash(var__main_n);
 blnMatched=true;
@@ -154,13 +154,13 @@ else if(strStep=="v")
 {
 if((a=="" ? 0d : double.Parse(a,cul))<(var__main_r.Length-1))
 {
-d=var__main_r[(int)((a=="" ? 0d : double.Parse(a,cul))+1)].ToString((System.IFormatProvider)cul);
+d=var__main_r[(int)((a=="" ? 0d : double.Parse(a,cul))+1)].ToString(cul);
 }
 var__main_n="0";
-if((Other).IsNumber(d)=="true")
+if(Other.IsNumber(d)=="true")
 {
-var__main_n=(System.Math.Floor((double)(d=="" ? 0d : double.Parse(d,cul)))).ToString((System.IFormatProvider)cul);
-a=((a=="" ? 0d : double.Parse(a,cul))+1).ToString((System.IFormatProvider)cul);
+var__main_n=(System.Math.Floor(d=="" ? 0d : double.Parse(d,cul))).ToString(cul);
+a=((a=="" ? 0d : double.Parse(a,cul))+1).ToString(cul);
 }
 __main_previbrate(var__main_n);
 blnMatched=true;
@@ -169,13 +169,13 @@ else if(strStep=="w")
 {
 if((a=="" ? 0d : double.Parse(a,cul))<(var__main_r.Length-1))
 {
-d=var__main_r[(int)((a=="" ? 0d : double.Parse(a,cul))+1)].ToString((System.IFormatProvider)cul);
+d=var__main_r[(int)((a=="" ? 0d : double.Parse(a,cul))+1)].ToString(cul);
 }
 var__main_n="0";
-if((Other).IsNumber(d)=="true")
+if(Other.IsNumber(d)=="true")
 {
-var__main_n=(System.Math.Floor((double)(d=="" ? 0d : double.Parse(d,cul)))).ToString((System.IFormatProvider)cul);
-a=((a=="" ? 0d : double.Parse(a,cul))+1).ToString((System.IFormatProvider)cul);
+var__main_n=(System.Math.Floor(d=="" ? 0d : double.Parse(d,cul))).ToString(cul);
+a=((a=="" ? 0d : double.Parse(a,cul))+1).ToString(cul);
 }
 __main_prewait(var__main_n);
 blnMatched=true;
@@ -186,15 +186,15 @@ e="";
 // c collects the run of digits after the letter, so the volume can have more than one digit. For
 // "c75a" with c at 0, e becomes "75", c stops at 3, and a is set to 2 so the next step read is
 // index 3.
-c=((a=="" ? 0d : double.Parse(a,cul))+1).ToString((System.IFormatProvider)cul);
+c=((a=="" ? 0d : double.Parse(a,cul))+1).ToString(cul);
 {
 double max1=(double)(var__main_r.Length-1);
 double step1=(double)(0+1);
-for(double var__main_j=(double)(c=="" ? 0d : double.Parse(c,cul));(step1>0) ? var__main_j<=max1 : var__main_j>=max1;var__main_j+=step1,c=var__main_j.ToString((System.IFormatProvider)cul))
+for(double var__main_j=(double)(c=="" ? 0d : double.Parse(c,cul));(step1>0) ? var__main_j<=max1 : var__main_j>=max1;var__main_j+=step1,c=var__main_j.ToString(cul))
 {
-if((Other).IsNumber(var__main_r[(int)(c=="" ? 0d : double.Parse(c,cul))].ToString((System.IFormatProvider)cul)).ToLower(cul)==("true"))
+if(Other.IsNumber(var__main_r[(int)(c=="" ? 0d : double.Parse(c,cul))].ToString(cul)).ToLower(cul)==("true"))
 {
-e+=var__main_r[(int)(c=="" ? 0d : double.Parse(c,cul))].ToString((System.IFormatProvider)cul);
+e+=var__main_r[(int)(c=="" ? 0d : double.Parse(c,cul))].ToString(cul);
 }
 else
 {
@@ -204,9 +204,9 @@ break;
 }
 // One less than the first non-digit, because the for-increment adds one. If the digits run to the
 // end, c equals the length and the outer loop ends.
-a=((c=="" ? 0d : double.Parse(c,cul))-1).ToString((System.IFormatProvider)cul);
+a=((c=="" ? 0d : double.Parse(c,cul))-1).ToString(cul);
 // A bare c with no digits leaves e empty, so the volume call is skipped.
-if(((Other).IsNumber(e)).ToLower(cul)==("true")&&(e.Length>0))
+if((Other.IsNumber(e)).ToLower(cul)==("true")&&(e.Length>0))
 {
 __main_prevolume(e);
 }
@@ -239,7 +239,7 @@ break;
 // Puts the menu captions back to match whichever panel is now showing.
 __main_previewpanel.Visible=false;
 __main_leftmenu.Enabled=true;
-if(((__main_editpanel.Visible.ToString((System.IFormatProvider)cul).ToLower(cul))==("true")))
+if(((__main_editpanel.Visible.ToString(cul).ToLower(cul))==("true")))
 {
 __main_leftmenu.Text="Save";
 __main_rightmenu.Text="Cancel";
@@ -262,7 +262,7 @@ string a="";
 try
 {
 __main_opendialog1.Filter="MP3|*.mp3|WAV|*.wav";
-a=((int)__main_opendialog1.ShowDialog()).ToString((System.IFormatProvider)cul);
+a=((int)__main_opendialog1.ShowDialog()).ToString(cul);
 // A result of 2 means the dialog was cancelled, and the current tone is kept.
 if(LCompareEqual(a,"2"))
 {
@@ -311,7 +311,7 @@ try
 {
 if(__main_table1.dataTable.Columns.Count<=0)
 {
-__main_table1.AddCol(typeof(System.String),"D".ToLower(cul)[0]!='d' ? (__main_table1.dataTable.Columns.Count).ToString(a=("D".ToLower(cul)),cul) : ((int)(double)__main_table1.dataTable.Columns.Count).ToString(a=("D".ToLower(cul)),cul),24,false);
+__main_table1.AddCol(typeof(System.String),"D".ToLower(cul)[0]!='d' ? (__main_table1.dataTable.Columns.Count).ToString(a=("D".ToLower(cul)),cul) : (__main_table1.dataTable.Columns.Count).ToString(a=("D".ToLower(cul)),cul),24,false);
 __main_table1.SetCell("D".ToLower(cul)[0]!='d' ? (__main_table1.dataTable.Columns.Count-1).ToString(b=("D".ToLower(cul)),cul) : ((int)(__main_table1.dataTable.Columns.Count-1)).ToString(b=("D".ToLower(cul)),cul),0,("w"+__main_addvaluew.Text));
 }
 else
@@ -319,8 +319,8 @@ else
 // Column names are ordinal numbers as strings, so the new column is named after the old column
 // count.
 c=__main_table1.TableStyles[0].GridColumnStyles[__main_table1.CurrentCell.ColumnNumber].MappingName;
-__main_table1.AddCol(typeof(System.String),"D".ToLower(cul)[0]!='d' ? (__main_table1.dataTable.Columns.Count).ToString(e=("D".ToLower(cul)),cul) : ((int)(double)__main_table1.dataTable.Columns.Count).ToString(e=("D".ToLower(cul)),cul),24,false);
-d=((__main_table1.dataTable.Columns.Count-2)).ToString((System.IFormatProvider)cul);
+__main_table1.AddCol(typeof(System.String),"D".ToLower(cul)[0]!='d' ? (__main_table1.dataTable.Columns.Count).ToString(e=("D".ToLower(cul)),cul) : (__main_table1.dataTable.Columns.Count).ToString(e=("D".ToLower(cul)),cul),24,false);
+d=((__main_table1.dataTable.Columns.Count-2)).ToString(cul);
 {
 // Shifts each cell one place right, from the last column down to the current one. This frees the
 // current column, so the new wait step is inserted before the selected step.
@@ -328,7 +328,7 @@ double max2=(double)(__main_table1.dataTable.Columns[c].Ordinal);
 double step2=(double)(-1);
 for(double var__main_j=(double)(d=="" ? 0d : double.Parse(d,cul));(step2>0) ? var__main_j<=max2 : var__main_j>=max2;var__main_j+=step2)
 {
-d=var__main_j.ToString((System.IFormatProvider)cul);
+d=var__main_j.ToString(cul);
 __main_table1.SetCell(__main_table1.TableStyles[0].GridColumnStyles[(int)((d=="" ? 0d : double.Parse(d,cul))+1)].MappingName,
 0,(string)__main_table1.GetCell(__main_table1.TableStyles[0].GridColumnStyles[(int)(d=="" ? 0d : double.Parse(d,cul))].MappingName,0,true));
 }
@@ -358,7 +358,7 @@ if(__main_table1.dataTable.Columns.Count<=0)
 return "";
 }
 // The last column has no right neighbour, so nothing is swapped.
-if((__main_table1.dataTable.Columns[__main_table1.TableStyles[0].GridColumnStyles[__main_table1.CurrentCell.ColumnNumber].MappingName].Ordinal.ToString((System.IFormatProvider)cul))==((__main_table1.dataTable.Columns.Count-1)).ToString((System.IFormatProvider)cul))
+if((__main_table1.dataTable.Columns[__main_table1.TableStyles[0].GridColumnStyles[__main_table1.CurrentCell.ColumnNumber].MappingName].Ordinal.ToString(cul))==((__main_table1.dataTable.Columns.Count-1)).ToString(cul))
 {
 return "";
 }
@@ -366,8 +366,8 @@ a=__main_table1.TableStyles[0].GridColumnStyles[__main_table1.CurrentCell.Column
 b=(string)__main_table1.GetCell(a,0,true);
 // Swaps the current step with the next one by ordinal, which works because the column names are
 // their ordinals.
-__main_table1.SetCell(a,0,(string)__main_table1.GetCell((__main_table1.dataTable.Columns[a].Ordinal+1).ToString((System.IFormatProvider)cul),0,true));
-__main_table1.SetCell((__main_table1.dataTable.Columns[a].Ordinal+1).ToString((System.IFormatProvider)cul),0,b);
+__main_table1.SetCell(a,0,(string)__main_table1.GetCell((__main_table1.dataTable.Columns[a].Ordinal+1).ToString(cul),0,true));
+__main_table1.SetCell((__main_table1.dataTable.Columns[a].Ordinal+1).ToString(cul),0,b);
 __main_table1.Focus();
 // Selects column 0 first, then the moved step, so the cursor follows the step to its new place.
 __main_table1.CurrentCell=new DataGridCell(0,__main_table1.dataTable.Columns["0"].Ordinal);
@@ -441,7 +441,7 @@ double max=(double)(((System.Array)var__main_favoriterings).GetLength(0)-1);
 double step=(double)(0+1);
 for(double var__main_i=(double)(a=="" ? 0d : double.Parse(a,cul));(step>0) ? var__main_i<=max : var__main_i>=max;var__main_i+=step)
 {
-a=var__main_i.ToString((System.IFormatProvider)cul);
+a=var__main_i.ToString(cul);
 ((System.IO.StreamWriter)(htStreams["_main_f1"])).WriteLine((d=((string[,])var__main_favoriterings)[(int)(a=="" ? 0d : double.Parse(a,cul)),0])==null ? "" : d);
 ((System.IO.StreamWriter)(htStreams["_main_f1"])).WriteLine((b=((string[,])var__main_favoriterings)[(int)(a=="" ? 0d : double.Parse(a,cul)),1])==null ? "" : b);
 ((System.IO.StreamWriter)(htStreams["_main_f1"])).WriteLine((c=((string[,])var__main_favoriterings)[(int)(a=="" ? 0d : double.Parse(a,cul)),2])==null ? "" : c);
@@ -494,7 +494,7 @@ return "";
 if(!blnResume)
 {
 // If the preview panel is already hidden, the preview has stopped, so no vibration is started.
-if(((((__main_previewpanel.Visible.ToString((System.IFormatProvider)cul)).ToLower(cul))==("false"))))
+if(((((__main_previewpanel.Visible.ToString(cul)).ToLower(cul))==("false"))))
 {
 return "";
 }
@@ -553,7 +553,7 @@ __md__restartLocation=1;
 __main_savedialog1.FileName="NewRing.lnk";
 __main_savedialog1.Filter="Shortcut|*.lnk";
 // 2 is a cancelled dialog, so no file is written.
-d=((int)__main_savedialog1.ShowDialog()).ToString((System.IFormatProvider)cul);
+d=((int)__main_savedialog1.ShowDialog()).ToString(cul);
 if(LCompareEqual(d,"2"))
 {
 return "";
@@ -566,13 +566,13 @@ double step=(double)(0+1);
 // Joins the step cells of row 0 from left to right into the script passed on the command line.
 for(double var__main_i=(double)(e=="" ? 0d : double.Parse(e,cul));(step>0) ? var__main_i<=max : var__main_i>=max;var__main_i+=step)
 {
-e=var__main_i.ToString((System.IFormatProvider)cul);
+e=var__main_i.ToString(cul);
 b+=(string)__main_table1.GetCell(__main_table1.TableStyles[0].GridColumnStyles[(int)(e=="" ? 0d : double.Parse(e,cul))].MappingName,0,true);
 }
 }
 // The exe path and the tone are quoted so that paths with spaces stay single arguments.
-c=((('"'.ToString((System.IFormatProvider)cul)+b4pdir)+"\\SOB.exe")+'"'.ToString((System.IFormatProvider)cul))+" "+b+" "+'"'.ToString((System.IFormatProvider)cul)+__main_tone.Text+('"'.ToString((System.IFormatProvider)cul));
-a=(c.Length).ToString((System.IFormatProvider)cul);
+c=((('"'.ToString(cul)+b4pdir)+"\\SOB.exe")+'"'.ToString(cul))+" "+b+" "+'"'.ToString(cul)+__main_tone.Text+('"'.ToString(cul));
+a=(c.Length).ToString(cul);
 // The shortcut line is the command length, then "#", then the command. A 40-character command
 // gives "40#" followed by the command.
 c=(a+"#")+c;
