@@ -3,7 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
-// Job 10: the command line.
+// The command line.
 public class CommandLineTests : ProgramTest
 {
 	readonly string tone = Sob.Wav("command.wav", 100);

@@ -3,7 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
-// Jobs 4 to 8: edit, edit steps, browse, preview the edited script, shortcut.
+// The editor: edit, edit steps, browse, preview the edited script, shortcut.
 public class EditorTests : ProgramTest
 {
 	readonly string tone = Sob.Wav("editor.wav", 300);

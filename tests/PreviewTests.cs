@@ -7,7 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
-// Jobs 2, 3 and 12: quick set, preview with Stop, and the error dialog.
+// Quick set, preview with Stop, and the error dialog.
 public class PreviewTests : ProgramTest
 {
 	readonly string tone = Sob.Wav("ring.wav", 1000);

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
-// Job 9: save a script into a slot, and the next start reads SOB.cfg back.
+// Save a script into a slot, and the next start reads SOB.cfg back.
 public class SaveTests : ProgramTest
 {
 	readonly string tone = Sob.Wav("save.wav", 100);

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
-// Job 1, start; job 11, Close.
+// Start, and Close.
 public class StartTests : ProgramTest
 {
 	public StartTests() => Sob.SetRingTone(null, null);
