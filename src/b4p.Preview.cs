@@ -311,7 +311,7 @@ try
 {
 if(__main_table1.dataTable.Columns.Count<=0)
 {
-__main_table1.AddCol(typeof(System.String),"D".ToLower(cul)[0]!='d' ? (__main_table1.dataTable.Columns.Count).ToString(a=("D".ToLower(cul)),cul) : (__main_table1.dataTable.Columns.Count).ToString(a=("D".ToLower(cul)),cul),24,false);
+__main_table1.AddCol(typeof(System.String),"D".ToLower(cul)[0]!='d' ? (__main_table1.dataTable.Columns.Count).ToString(a=("D".ToLower(cul)),cul) : ((int)(double)__main_table1.dataTable.Columns.Count).ToString(a=("D".ToLower(cul)),cul),24,false);
 __main_table1.SetCell("D".ToLower(cul)[0]!='d' ? (__main_table1.dataTable.Columns.Count-1).ToString(b=("D".ToLower(cul)),cul) : ((int)(__main_table1.dataTable.Columns.Count-1)).ToString(b=("D".ToLower(cul)),cul),0,("w"+__main_addvaluew.Text));
 }
 else
@@ -319,7 +319,7 @@ else
 // Column names are ordinal numbers as strings, so the new column is named after the old column
 // count.
 c=__main_table1.TableStyles[0].GridColumnStyles[__main_table1.CurrentCell.ColumnNumber].MappingName;
-__main_table1.AddCol(typeof(System.String),"D".ToLower(cul)[0]!='d' ? (__main_table1.dataTable.Columns.Count).ToString(e=("D".ToLower(cul)),cul) : (__main_table1.dataTable.Columns.Count).ToString(e=("D".ToLower(cul)),cul),24,false);
+__main_table1.AddCol(typeof(System.String),"D".ToLower(cul)[0]!='d' ? (__main_table1.dataTable.Columns.Count).ToString(e=("D".ToLower(cul)),cul) : ((int)(double)__main_table1.dataTable.Columns.Count).ToString(e=("D".ToLower(cul)),cul),24,false);
 d=((__main_table1.dataTable.Columns.Count-2)).ToString(cul);
 {
 // Shifts each cell one place right, from the last column down to the current one. This frees the
